@@ -1,0 +1,12 @@
+public enum LookupField
+{
+    Callsign,
+    Continent,
+    County,
+    Cqzone,
+    Dxcc,
+    Gridsquare,
+    Prefix,
+    State,
+    Cnty
+}

@@ -1,0 +1,93 @@
+namespace GALNONIX.CommonControls.GroupBoxEx
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Group box that draws its own frame in BorderColor when visual styles are on; otherwise the
+    /// standard drawing is used.
+    /// </summary>
+    [ToolboxBitmap(typeof(GroupBox))]
+    public sealed class GroupBoxEx : GroupBox
+    {
+        private Color borderColor;
+
+        [Localizable(true)]
+        public GroupBoxEx()
+        {
+            this.BorderColor = SystemColors.ControlDark;
+            this.DoubleBuffered = true;
+            this.ResizeRedraw = true;
+        }
+
+        public Color BorderColor
+        {
+            get => 
+                this.borderColor;
+            // Does not invalidate, so a new colour appears only on the next repaint.
+            set
+            {
+                this.borderColor = value;
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (!Application.RenderWithVisualStyles)
+            {
+                base.OnPaint(e);
+            }
+            else
+            {
+                Rectangle rectangle;
+                Size proposedSize = TextRenderer.MeasureText(this.Text, this.Font, Size.Empty, TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix);
+                rectangle = this.ClientRectangle;
+                // Moves the frame top down to the middle of the caption so the caption line
+                // crosses the border, e.g. a text height of 14 shifts it 7 pixels and shortens it
+                // by 8.
+                rectangle.Y = checked(rectangle.Y + (proposedSize.Height / 2));
+                rectangle.Height = checked(rectangle.Height - ((proposedSize.Height / 2) + 1));
+                ControlPaint.DrawBorder(e.Graphics, rectangle, this.BorderColor, ButtonBorderStyle.Solid);
+                RectangleF layoutRectangle = this.ClientRectangle;
+                // The caption sits 7 pixels in from the left; the back-colour fill under it hides
+                // the border line behind the text.
+                layoutRectangle.X += 7f;
+                layoutRectangle.Width = proposedSize.Width;
+                layoutRectangle.Height = proposedSize.Height;
+                SolidBrush brush1 = new SolidBrush(this.BackColor);
+                e.Graphics.FillRectangle(brush1, layoutRectangle);
+                StringFormat format = new StringFormat(StringFormatFlags.NoClip) {
+                    Alignment = StringAlignment.Center,
+                    LineAlignment = StringAlignment.Near,
+                    FormatFlags = StringFormatFlags.NoWrap,
+                    Trimming = StringTrimming.None
+                };
+                SolidBrush brush = this.Enabled ? new SolidBrush(this.ForeColor) : new SolidBrush(SystemColors.ControlDark);
+                e.Graphics.DrawString(this.Text, this.Font, brush, layoutRectangle, format);
+                brush1.Dispose();
+                brush.Dispose();
+                format.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Subscribes to Paint on every ancestor so this box repaints whenever one of them does.
+        /// Handlers are not removed, so repeated reparenting adds more subscriptions.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            for (Control control = this.Parent; control != null; control = control.Parent)
+            {
+                control.Paint += new PaintEventHandler(this.Parent_Paint);
+            }
+        }
+
+        private void Parent_Paint(object sender, PaintEventArgs e)
+        {
+            this.Refresh();
+        }
+    }
+}
