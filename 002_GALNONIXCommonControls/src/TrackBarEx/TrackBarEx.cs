@@ -3,7 +3,7 @@ namespace GALNONIX.CommonControls.TrackBarEx
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using HA.Common;
+    using GALNONIX.Common;
 
     /// <summary>
     /// Элемент управления Бегунок. Расширенная версия стандартного элемента управления с указанием текущего значения

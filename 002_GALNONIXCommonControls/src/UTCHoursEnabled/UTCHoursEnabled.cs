@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using HA.Common;
+using GALNONIX.Common;
 namespace GALNONIX.CommonControls.UTCHoursEnabled
 {
 	/// <summary>

@@ -1,0 +1,11 @@
+namespace GALNONIX.CommonControls.OnOffCheckBox
+{
+	/// <summary>
+	/// Which side of the control the On/Off label stands on.
+	/// </summary>
+	public enum OnOffCheckBoxAlign
+	{
+		Left,
+		Right
+	}
+}
