@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
-using static HA.Common.MiscLibrary.Progress;
+using static GALNONIX.Common.MiscLibrary.Progress;
 
 public interface IExportService
 {
@@ -13,7 +13,7 @@ public interface IExportService
     /// Progress is passed by ref, so an implementation can replace the caller's instance and not
     /// only update it.
     /// </summary>
-    void ExportRecords(IEnumerable<DecodesHistory.DecodeRecord> bindingList, BackgroundWorker bgWorker, ref HA.Common.MiscLibrary.Progress progress);
+    void ExportRecords(IEnumerable<DecodesHistory.DecodeRecord> bindingList, BackgroundWorker bgWorker, ref GALNONIX.Common.MiscLibrary.Progress progress);
 }
 
 namespace DecodesHistory

@@ -4,10 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using HA.Common;
-using HA.Common.DateTimes;
-using HA.Common.MessageHub;
-using HA.Common.MiscLibrary;
+using GALNONIX.Common;
+using GALNONIX.Common.DateTimes;
+using GALNONIX.Common.MessageHub;
+using GALNONIX.Common.MiscLibrary;
 namespace DecodesHistory;
 
 public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, ISubscriber<StatusChangedMessage>, ISubscriber<ItemHolder>, ISubscriber<SettingsChangedMessage>, ISubscriber<ClockTickMessage>
@@ -1169,9 +1169,9 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
                 try
                 {
                   Task t1 = Task.Run(() => BackgroundSourceFill());
-                  Task.Run(() => BackgroundGroup2Fill());
-                  Task.Run(() => BackgroundDxccFill());
-                  Task.WaitAll(t1);
+                  Task t2 = Task.Run(() => BackgroundGroup2Fill());
+                  Task t3 = Task.Run(() => BackgroundDxccFill());
+                  Task.WaitAll(t1, t2, t3);
                 }
                 catch (Exception ex) { _NLogger.Error(ex); }
             });
@@ -1389,4 +1389,136 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        /// <summary>
+        ///   Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.TableLayoutPanel mainTableLayoutPanel;
+        private System.Windows.Forms.Panel tableLayoutPanel2;
+        private System.Windows.Forms.DataGridView TableLayoutPanel1;
+        private System.Windows.Forms.Panel Panel1;
+        private GALNONIX.CommonControls.GroupBoxEx.GroupBoxEx groupBoxEx2;
+        private System.Windows.Forms.TableLayoutPanel TableLayoutPanel7;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbSrcSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbGroup1Selection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbGroup2Selection;
+        private GALNONIX.CommonControls.GroupBoxEx.GroupBoxEx groupBoxEx1;
+        private System.Windows.Forms.TableLayoutPanel TableLayoutPanel3;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbCallsignSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbDxccSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbUsStateSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbCqZoneSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbItuZoneSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbContinentSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbUsStateSelection2;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbUsCountySelection;
+        private System.Windows.Forms.Panel Panel2;
+        private System.Windows.Forms.Button btnExportVisible;
+        private System.Windows.Forms.Button btnExportAll;
+        private System.Windows.Forms.Button btnImportAdif;
+        private System.Windows.Forms.Button btnAddSelectedDxccOverride;
+        private System.Windows.Forms.Button btnCalcDistances;
+        private System.Windows.Forms.Button btnAddCallsignB4;
+        private System.Windows.Forms.MenuStrip mnuMainMenu;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem columnsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportAllToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportFilteredToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem exportSelectedToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator fileMenuSeparator;
+        private System.Windows.Forms.ToolStripMenuItem quitProgramToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem startStopCapturingToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator closeQSOClearMenuToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem columnVisibilityToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showAllColumnsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hideAllColumnsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showEssentialColumnsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem autoAdjustColumnWidthsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteHiddenToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ClearCallsignsInSelectedColumnToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem calculateDistancesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem createMissingWsjtDbProgramDataSubfoldersToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem totalResetToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem q3StatusBarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator viewMenuSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem swl3StatusBarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem downloadHistoryToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator viewMenuSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem sessionFilteringToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem undefinedOnlyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem joinedAbortedReactivatedToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showHiddenStatesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem currentSessionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem currentPlusInactiveSessionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sessionColoursToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem ujoinedColourToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aborttedColourToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem rejoinColourToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tempClearColourToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hiddenColourToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator viewMenuSeparator3;
+        private System.Windows.Forms.ToolStripMenuItem enableCallsignCallbackToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem enableCircleOutSpotsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showLastCallingSpotsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem displayAsUtcTimeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem displaySecondsColumnsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem displayAsAlignedColumnsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator viewMenuSeparator4;
+        private System.Windows.Forms.ToolStripMenuItem enableBalloonTooltipsToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripSeparator viewMenuSeparator5;
+        private System.Windows.Forms.ToolStripMenuItem openSessionFolderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem testDataToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem deleteTestTablesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem autoCommitColumnChangesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem bXSetupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sWLColoursToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem standardToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem invertedVisibleOtherColoursToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem visibleOtherColoursToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem hiddenOtherColoursToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem invertedHiddenOtherColoursToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator settingsMenuSeparator;
+        private System.Windows.Forms.ToolStripMenuItem tempClearedToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem resetTempClearedFilterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem1;
+        private System.ComponentModel.BackgroundWorker backgroundDownloader;
+        private System.Windows.Forms.ToolTip ttpKey;
+        private System.Windows.Forms.ContextMenuStrip dgvContextMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem copySelectedCellToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyWholeRowToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip cghtContextMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem addCallsignToAllowedListToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addCallsignToBlockedListToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator callsignMenuSeparator;
+        private System.Windows.Forms.ToolStripMenuItem selectCallsignToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip dgvColumnHeaderContextMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem moveColumnToDefaultPositionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem clearFilterToolStripMenuItem;
+        private System.ComponentModel.BackgroundWorker bgwPopulateDropDowns;
+        private System.Windows.Forms.ContextMenuStrip dgvCallbackContextMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem filterSelectedValueToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem clearColumnFilterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator cellMenuSeparator;
+        private System.Windows.Forms.ToolStripMenuItem uploadToExternalValueProgramToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copySelectedCellToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem filterSelectedGroup1ToolStripMenuItem;
+        private GALNONIX.CommonControls.DemoStatusBar.DemoStatusBar msStatusPosition;
+        private System.Windows.Forms.BindingSource DecodesBindingSource;
 }

@@ -1,0 +1,85 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using DecodesHistory;
+using GALNONIX.CommonControls.DemoStatusBar;
+using Xunit;
+
+namespace Tests.DecodesHistory
+{
+    /// <summary>
+    /// Starts the program's window as Program.Main does, from a working folder that holds
+    /// Samples/JT65-HF_HF_Grids.csv, with fresh settings, and waits for the history to load.
+    /// </summary>
+    internal sealed class App : IDisposable
+    {
+        public static readonly string SampleFile = Path.Combine(Path.GetDirectoryName(typeof(App).Assembly.Location), "Samples", "JT65-HF_HF_Grids.csv");
+
+        public App(string[] sampleLines = null, bool keepConfig = false)
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "dh-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(Folder, "Samples"));
+            File.WriteAllLines(Path.Combine(Folder, "Samples", "JT65-HF_HF_Grids.csv"), sampleLines ?? File.ReadAllLines(SampleFile));
+            Environment.CurrentDirectory = Folder;
+            if (!keepConfig)
+            {
+                Config.Reset();
+                foreach (string folder in new[] { Config.SessionsFolder, Config.ExportsFolder, Config.TestDataFolder })
+                    if (Directory.Exists(folder))
+                        Directory.Delete(folder, true);
+            }
+            Config.ReadConfig();
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Form = new MainForm();
+            Form.Show();
+            WaitLoaded();
+        }
+
+        public string Folder { get; }
+        public MainForm Form { get; }
+        public DataGridView Grid => Field<DataGridView>("TableLayoutPanel1");
+        public DemoStatusBar Status => Field<DemoStatusBar>("msStatusPosition");
+
+        public T Field<T>(string name) => Ui.Field<T>(Form, name);
+
+        public void Click(string menuItem) => Field<ToolStripMenuItem>(menuItem).PerformClick();
+
+        /// <summary>
+        /// Pumps the window's messages until the condition holds (or fails after 10 seconds).
+        /// </summary>
+        public static void WaitFor(Func<bool> condition, string what = "condition")
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 10000, "Timed out waiting for " + what);
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Waits until the history load and the drop-down fill have both finished.
+        /// </summary>
+        public void WaitLoaded()
+        {
+            WaitFor(() => !Field<System.ComponentModel.BackgroundWorker>("backgroundDownloader").IsBusy
+                && Status.Status6.Contains("loaded")
+                && !Field<System.ComponentModel.BackgroundWorker>("bgwPopulateDropDowns").IsBusy
+                && Field<GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx>("cmbGroup1Selection").Items.Count > 0, "the history to load");
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            if (!Form.IsDisposed)
+                Form.Close();
+            Application.DoEvents();
+            Form.Dispose();
+            Environment.CurrentDirectory = Path.GetTempPath();
+            Directory.Delete(Folder, true);
+        }
+    }
+}
