@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DecodesHistory;
+using GALNONIX.CommonControls.ComboBoxEx;
 using GALNONIX.CommonControls.DemoStatusBar;
 using Xunit;
 
@@ -47,6 +49,44 @@ namespace Tests.DecodesHistory
         public void Click(string menuItem) => Field<ToolStripMenuItem>(menuItem).PerformClick();
 
         /// <summary>
+        /// The records the grid shows, in its order.
+        /// </summary>
+        public DecodeRecord[] Rows => Grid.Rows.Cast<DataGridViewRow>().Select(r => (DecodeRecord)r.DataBoundItem).ToArray();
+
+        public ComboBoxEx Combo(string name) => Field<ComboBoxEx>(name);
+
+        /// <summary>
+        /// Picks the item with this text in a filter combo and commits it, as a user's pick does.
+        /// </summary>
+        public void Commit(string combo, string text)
+        {
+            ComboBoxEx box = Combo(combo);
+            int index = Enumerable.Range(0, box.Items.Count).First(i => box.Items[i].ToString() == text);
+            box.SelectedIndex = index;
+            Ui.Call(Ui.Field<ComboBox>(box, "cbBox"), "OnSelectionChangeCommitted", EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Presses a filter combo's clear button.
+        /// </summary>
+        public void ClearCombo(string combo) => Ui.Click(Ui.Field<Button>(Combo(combo), "btClear"));
+
+        /// <summary>
+        /// Right-clicks a cell (row -1: the column header) and returns the menu the grid would open.
+        /// </summary>
+        public ContextMenuStrip RightClick(string column, int row)
+        {
+            var e = new DataGridViewCellContextMenuStripNeededEventArgs(Grid.Columns[column].Index, row);
+            Ui.Call(Grid, "OnCellContextMenuStripNeeded", e);
+            return e.ContextMenuStrip;
+        }
+
+        /// <summary>
+        /// The first shown row whose record passes the test.
+        /// </summary>
+        public int RowOf(Func<DecodeRecord, bool> test) => Array.FindIndex(Rows, r => test(r));
+
+        /// <summary>
         /// Pumps the window's messages until the condition holds (or fails after 10 seconds).
         /// </summary>
         public static void WaitFor(Func<bool> condition, string what = "condition")
@@ -66,9 +106,17 @@ namespace Tests.DecodesHistory
         public void WaitLoaded()
         {
             WaitFor(() => !Field<System.ComponentModel.BackgroundWorker>("backgroundDownloader").IsBusy
-                && Status.Status6.Contains("loaded")
-                && !Field<System.ComponentModel.BackgroundWorker>("bgwPopulateDropDowns").IsBusy
-                && Field<GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx>("cmbGroup1Selection").Items.Count > 0, "the history to load");
+                && Status.Status6.Contains("loaded"), "the history to load");
+            WaitDropDowns();
+        }
+
+        /// <summary>
+        /// Waits until the drop-downs have their lists.
+        /// </summary>
+        public void WaitDropDowns()
+        {
+            WaitFor(() => !Field<System.ComponentModel.BackgroundWorker>("bgwPopulateDropDowns").IsBusy
+                && Combo("cmbGroup1Selection").Items.Count > 0, "the drop-downs");
             Application.DoEvents();
         }
 

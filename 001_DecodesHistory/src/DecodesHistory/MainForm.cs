@@ -40,6 +40,7 @@ public sealed partial class MainForm
     private List<DecodesDB.SourceFilter> _sources = new List<DecodesDB.SourceFilter>();
     private List<DecodesDB.ModeFilter> _modes = new List<DecodesDB.ModeFilter>();
     private List<DecodesDB.DxccFilter> _dxccs = new List<DecodesDB.DxccFilter>();
+    private bool _populateAgain;
     private bool _restoringLayout;
     private bool _columnsDeleted;
     private ColumnsForm _columnsForm;
@@ -263,9 +264,14 @@ public sealed partial class MainForm
         ApplyFilter();
     }
 
+    /// <summary>
+    /// Fills the drop-downs in the background; asked while a fill runs, it fills once more after it.
+    /// </summary>
     private void PopulateDropDowns()
     {
-        if (!bgwPopulateDropDowns.IsBusy)
+        if (bgwPopulateDropDowns.IsBusy)
+            _populateAgain = true;
+        else
             bgwPopulateDropDowns.RunWorkerAsync();
     }
 
@@ -311,6 +317,11 @@ public sealed partial class MainForm
         Fill(cmbUsStateSelection2, Distinct(records.Select(r => r.Grid)), _filter.Grid);
         Fill(cmbUsStateSelection, Distinct(records.Select(r => r.Prefix)), _filter.Prefix);
         Fill(cmbUsCountySelection, Distinct(records.Select(r => r.Cq)), _filter.Cq);
+        if (_populateAgain)
+        {
+            _populateAgain = false;
+            PopulateDropDowns();
+        }
     }
 
     private static readonly string[] BandOrder = Enumerable.Range(1, GALNONIX.Common.Ham.BandHelper.Count).Select(GALNONIX.Common.Ham.HamMisc.BandName).ToArray();
