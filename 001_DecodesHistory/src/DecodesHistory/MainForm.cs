@@ -114,6 +114,7 @@ public sealed partial class MainForm
         DecodeRecord.DisplayUtc = displayAsUtcTimeToolStripMenuItem.Checked;
         msStatusPosition.Visible = swl3StatusBarToolStripMenuItem.Checked;
         SetAlignedColumns(displayAsAlignedColumnsToolStripMenuItem.Checked);
+        SetTimeFormat();
 
         ttpKey.SetToolTip(btnExportVisible, "Export the records shown in the grid");
         ttpKey.SetToolTip(btnExportAll, "Fit the column widths to their contents");
@@ -658,7 +659,6 @@ public sealed partial class MainForm
     {
         msStatusPosition.Status1 = _shown.Count + " of " + _db.Records.Count;
         SetTimeFormat();
-        RestoreColumnOrder();
     }
 
     /// <summary>
@@ -680,13 +680,13 @@ public sealed partial class MainForm
         if (saved.Width > 0)
             e.Column.Width = saved.Width;
         e.Column.Visible = saved.Visible;
-        if (saved.DisplayIndex < TableLayoutPanel1.Columns.Count)
-            e.Column.DisplayIndex = saved.DisplayIndex;
         _restoringLayout = false;
+        RestoreColumnOrder();
     }
 
     /// <summary>
-    /// Puts the columns in their saved order once all of them are there.
+    /// Puts the columns that are there in their saved order; after the last column is added, every
+    /// column stands where it was saved.
     /// </summary>
     private void RestoreColumnOrder()
     {
@@ -712,10 +712,15 @@ public sealed partial class MainForm
             SaveColumnLayout();
     }
 
+    /// <summary>
+    /// Saves each column's width, visibility and place; places are numbered from 0 in display
+    /// order, so two columns that share a display index still get places of their own.
+    /// </summary>
     private void SaveColumnLayout()
     {
         Config.Settings.Columns = TableLayoutPanel1.Columns.Cast<DataGridViewColumn>()
-            .Select(c => new ColumnLayout { Name = c.Name, DisplayIndex = c.DisplayIndex, Width = c.Width, Visible = c.Visible })
+            .OrderBy(c => c.DisplayIndex).ThenBy(c => c.Index)
+            .Select((c, place) => new ColumnLayout { Name = c.Name, DisplayIndex = place, Width = c.Width, Visible = c.Visible })
             .ToList();
     }
 
