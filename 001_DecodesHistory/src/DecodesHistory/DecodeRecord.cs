@@ -23,6 +23,7 @@ namespace DecodesHistory
         public static bool DisplayUtc = true;
 
         private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+        private static readonly DataLookup Lookup = new DataLookup();
         private readonly string[] _fields;
 
         private DecodeRecord(string[] fields)
@@ -72,7 +73,7 @@ namespace DecodesHistory
         public string Dxcc => DxccHelper.Name(DxccId);
         public string Continent { get; }
         public string State { get; }
-        public string StateName => new DataLookup().StateName(State);
+        public string StateName => Lookup.StateName(State);
         public string Grid { get; }
         public string Prefix { get; }
         public int CqZone { get; }

@@ -42,7 +42,7 @@ public sealed partial class MainForm
     private List<DecodesDB.DxccFilter> _dxccs = new List<DecodesDB.DxccFilter>();
     private bool _populateAgain;
     private bool _restoringLayout;
-    private bool _columnsDeleted;
+    private bool _regenerateColumns;
     private ColumnsForm _columnsForm;
     private CallsignSender _callsignSender;
     private CaptureListener _capture;
@@ -181,8 +181,7 @@ public sealed partial class MainForm
             BuildDate = File.GetLastWriteTime(assembly.Location).ToString("yyyy-MM-dd"),
             Copyright = assembly.GetCustomAttribute<AssemblyCopyrightAttribute>()?.Copyright,
             Description = assembly.GetCustomAttribute<AssemblyDescriptionAttribute>()?.Description,
-            Framework = Environment.Version.ToString(),
-            DbVersion = _db.Records.Count + " records"
+            Framework = Environment.Version.ToString()
         };
         using (var form = new FormAboutSimple { Args = about })
             form.ShowDialog(this);
@@ -242,9 +241,9 @@ public sealed partial class MainForm
         _db.Records.Clear();
         _db.Records.AddRange(_loaded);
         ApplyDxccOverrides(_db.Records);
-        if (_columnsDeleted)
+        if (_regenerateColumns)
         {
-            _columnsDeleted = false;
+            _regenerateColumns = false;
             TableLayoutPanel1.DataSource = null;
             TableLayoutPanel1.DataSource = DecodesBindingSource;
         }
@@ -789,7 +788,7 @@ public sealed partial class MainForm
         foreach (DataGridViewColumn column in TableLayoutPanel1.Columns.Cast<DataGridViewColumn>().Where(c => !c.Visible).ToList())
         {
             TableLayoutPanel1.Columns.Remove(column);
-            _columnsDeleted = true;
+            _regenerateColumns = true;
         }
     }
 
@@ -1302,7 +1301,7 @@ public sealed partial class MainForm
         foreach (ComboBoxEx combo in AllCombos)
             combo.ClearSelection();
         _filter = new DecodesDB.Filter();
-        _columnsDeleted = true;
+        _regenerateColumns = true;
         if (!backgroundDownloader.IsBusy)
             backgroundDownloader.RunWorkerAsync();
     }
