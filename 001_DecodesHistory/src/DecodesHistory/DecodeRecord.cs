@@ -20,7 +20,7 @@ namespace DecodesHistory
         /// <summary>
         /// Whether Time shows UTC (true) or local time.
         /// </summary>
-        public static bool DisplayUtc = true;
+        public static bool DisplayUtc;
 
         private static readonly DateTime Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
         private static readonly DataLookup Lookup = new DataLookup();
