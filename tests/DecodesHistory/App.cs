@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -72,13 +73,22 @@ namespace Tests.DecodesHistory
         public void ClearCombo(string combo) => Ui.Click(Ui.Field<Button>(Combo(combo), "btClear"));
 
         /// <summary>
-        /// Right-clicks a cell (row -1: the column header) and returns the menu the grid would open.
+        /// Scrolls a cell (row -1: the column header) into view, releases the right mouse button over
+        /// it and returns the grid's menu that opened (null: none), closed again.
         /// </summary>
         public ContextMenuStrip RightClick(string column, int row)
         {
-            var e = new DataGridViewCellContextMenuStripNeededEventArgs(Grid.Columns[column].Index, row);
-            Ui.Call(Grid, "OnCellContextMenuStripNeeded", e);
-            return e.ContextMenuStrip;
+            int index = Grid.Columns[column].Index;
+            if (row >= 0)
+                Grid.FirstDisplayedCell = Grid.Rows[row].Cells[index];
+            else
+                Grid.FirstDisplayedScrollingColumnIndex = index;
+            Rectangle cell = Grid.GetCellDisplayRectangle(index, row, true);
+            Ui.Call(Grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
+            ContextMenuStrip menu = new[] { "cghtContextMenuStrip", "dgvCallbackContextMenuStrip", "dgvContextMenuStrip", "dgvColumnHeaderContextMenuStrip" }
+                .Select(Field<ContextMenuStrip>).SingleOrDefault(m => m.Visible);
+            menu?.Close();
+            return menu;
         }
 
         /// <summary>

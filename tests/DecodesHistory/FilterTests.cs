@@ -90,6 +90,25 @@ namespace Tests.DecodesHistory
         }
 
         [Fact]
+        public void AFilterKeepsTheSelectedRecordOnlyWhileItShowsIt()
+        {
+            using (var app = new App())
+            {
+                DecodeRecord record = app.Rows.Last(r => r.Band == "20m");
+                app.Grid.CurrentCell = app.Grid.Rows[Array.IndexOf(app.Rows, record)].Cells["Snr"];
+                app.Commit("cmbGroup1Selection", "20m");
+                Assert.Same(record, app.Grid.CurrentRow.DataBoundItem);
+                Assert.Equal(record.Callsign, app.Status.Status2);
+                app.Commit("cmbGroup1Selection", "40m");
+                Assert.Null(app.Grid.CurrentCell);
+                Assert.Empty(app.Status.Status2);
+                app.Field<Button>("btnAddCallsignB4").PerformClick();
+                Assert.Equal("Select a row first", app.Status.Status6);
+                Assert.Empty(Config.Settings.WorkedB4Calls);
+            }
+        }
+
+        [Fact]
         public void SessionFilteringShowsTheChosenStates()
         {
             using (var app = new App())

@@ -99,6 +99,22 @@ namespace Tests.DecodesHistory
         }
 
         [Fact]
+        public void ASavedOrderThatPutsAColumnFirstComesBack()
+        {
+            using (var app = new App())
+            {
+                app.Click("autoCommitColumnChangesToolStripMenuItem");
+                app.Click("quitProgramToolStripMenuItem");
+            }
+            List<ColumnLayout> saved = Config.Settings.Columns.OrderBy(c => c.Name != "Grid").ThenBy(c => c.DisplayIndex).ToList();
+            for (int place = 0; place < saved.Count; place++)
+                saved[place].DisplayIndex = place;
+            Config.WriteConfig();
+            using (var again = new App(keepConfig: true))
+                Assert.Equal(saved.Select(c => c.Name), Order(again));
+        }
+
+        [Fact]
         public void FitColumnsFitsEveryColumnAndSavesTheLayout()
         {
             using (var app = new App())

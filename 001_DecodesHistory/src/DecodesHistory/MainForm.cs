@@ -54,6 +54,8 @@ public sealed partial class MainForm
         DecodesBindingSource.DataSource = _shown;
         TableLayoutPanel1.DataSource = DecodesBindingSource;
         _clock.Tick += (sender, e) => _messageHub.Publish(new ClockTickMessage());
+        if (EnvironmentLib.IsMonoUnix())
+            TableLayoutPanel1.MouseUp += TableLayoutPanel1_MouseUp;
         _messageHub.Subscribe<ConfigChangedMessage>(this);
         _messageHub.Subscribe<StatusChangedMessage>(this);
         _messageHub.Subscribe<ItemHolder>(this);
@@ -127,6 +129,7 @@ public sealed partial class MainForm
         SetBalloonTooltips(enableBalloonTooltipsToolStripMenuItem2.Checked);
         UpdateSessionChecks();
         _clock.Start();
+        msStatusPosition.ClockEnabled = true;
     }
 
     private void MainForm_Shown(object sender, EventArgs e)
@@ -385,7 +388,11 @@ public sealed partial class MainForm
         if (index >= 0)
             SelectRow(index);
         else
+        {
             TableLayoutPanel1.ClearSelection();
+            TableLayoutPanel1.CurrentCell = null;
+        }
+        msStatusPosition.Status2 = SelectedRecord()?.Callsign ?? string.Empty;
         msStatusPosition.Status1 = _shown.Count + " of " + _db.Records.Count;
         msStatusPosition.Status4 = _filter.ToString();
         UpdateSessionChecks();
@@ -394,7 +401,7 @@ public sealed partial class MainForm
     private void SelectRow(int index)
     {
         TableLayoutPanel1.ClearSelection();
-        DataGridViewColumn first = TableLayoutPanel1.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+        DataGridViewColumn first = TableLayoutPanel1.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
         if (first != null)
             TableLayoutPanel1.CurrentCell = TableLayoutPanel1.Rows[index].Cells[first.Index];
     }
@@ -633,6 +640,22 @@ public sealed partial class MainForm
         e.ContextMenuStrip = menu;
     }
 
+    /// <summary>
+    /// Mono raises no CellContextMenuStripNeeded: a right click over a cell or a column header asks
+    /// the handler above for its menu and opens it at the mouse.
+    /// </summary>
+    private void TableLayoutPanel1_MouseUp(object sender, MouseEventArgs e)
+    {
+        if (e.Button != MouseButtons.Right)
+            return;
+        DataGridView.HitTestInfo hit = TableLayoutPanel1.HitTest(e.X, e.Y);
+        if (hit.Type != DataGridViewHitTestType.Cell && hit.Type != DataGridViewHitTestType.ColumnHeader)
+            return;
+        var args = new DataGridViewCellContextMenuStripNeededEventArgs(hit.ColumnIndex, hit.RowIndex);
+        TableLayoutPanel1_CellContextMenuStripNeeded(TableLayoutPanel1, args);
+        args.ContextMenuStrip?.Show(TableLayoutPanel1, e.Location);
+    }
+
     private void TableLayoutPanel1_CellClick(object sender, DataGridViewCellEventArgs e)
     {
         if (e.RowIndex < 0 || e.ColumnIndex < 0 || !enableCallsignCallbackToolStripMenuItem.Checked)
@@ -685,17 +708,18 @@ public sealed partial class MainForm
 
     /// <summary>
     /// Puts the columns that are there in their saved order; after the last column is added, every
-    /// column stands where it was saved.
+    /// column stands where it was saved. In that order each column goes to the end: under Mono past
+    /// the last place, as Mono numbers the columns again after each change and leaves a column
+    /// behind one of a lower index that has the same number.
     /// </summary>
     private void RestoreColumnOrder()
     {
         _restoringLayout = true;
-        foreach (ColumnLayout saved in Config.Settings.Columns.OrderBy(c => c.DisplayIndex))
-        {
-            DataGridViewColumn column = TableLayoutPanel1.Columns[saved.Name];
-            if (column != null && saved.DisplayIndex < TableLayoutPanel1.Columns.Count)
-                column.DisplayIndex = saved.DisplayIndex;
-        }
+        int end = TableLayoutPanel1.Columns.Count - (EnvironmentLib.IsMonoUnix() ? 0 : 1);
+        foreach (DataGridViewColumn column in TableLayoutPanel1.Columns.Cast<DataGridViewColumn>()
+            .OrderBy(c => Config.Settings.Columns.Find(saved => saved.Name == c.Name)?.DisplayIndex ?? int.MaxValue)
+            .ThenBy(c => c.Index).ToList())
+            column.DisplayIndex = end;
         _restoringLayout = false;
     }
 
@@ -818,6 +842,7 @@ public sealed partial class MainForm
         string[] order = TypeDescriptor.GetProperties(typeof(DecodeRecord)).Cast<PropertyDescriptor>()
             .Where(p => p.IsBrowsable).Select(p => p.Name).ToArray();
         column.DisplayIndex = Math.Min(Math.Max(Array.IndexOf(order, column.Name), 0), TableLayoutPanel1.Columns.Count - 1);
+        TableLayoutPanel1.Invalidate();
     }
 
     #endregion
@@ -876,6 +901,7 @@ public sealed partial class MainForm
             column.DefaultCellStyle.Alignment = !aligned ? DataGridViewContentAlignment.MiddleCenter
                 : number ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
         }
+        TableLayoutPanel1.Invalidate();
     }
 
     private void SetBalloonTooltips(bool on)
