@@ -111,14 +111,16 @@ namespace Tests.DecodesHistory
             {
                 app.Field<Button>("btnAddSelectedDxccOverride").PerformClick();
                 Assert.Equal("Select a row and a DXCC first", app.Status.Status6);
-                app.Grid.CurrentCell = app.Grid.Rows[app.RowOf(r => r.Callsign == "W9DDD")].Cells["Snr"];
-                var combo = app.Combo("cmbDxccSelection");
-                combo.SelectedIndex = Enumerable.Range(0, combo.Items.Count).First(i => combo.Items[i].ToString() == "Canada");
+                app.Grid.CurrentCell = app.Grid.Rows[app.RowOf(r => r.Callsign == "W4XYZ")].Cells["Snr"];
+                app.Commit("cmbDxccSelection", "Japan");
+                Assert.DoesNotContain(app.Rows, r => r.Callsign == "W4XYZ");
                 app.Field<Button>("btnAddSelectedDxccOverride").PerformClick();
-                Assert.All(app.Rows.Where(r => r.Callsign == "W9DDD"), r => Assert.Equal(new object[] { 1, "Canada" }, new object[] { r.DxccId, r.Dxcc }));
+                Assert.Equal(3, app.Rows.Count(r => r.Callsign == "W4XYZ"));
+                Assert.All(app.Rows, r => Assert.Equal(new object[] { 339, "Japan" }, new object[] { r.DxccId, r.Dxcc }));
                 app.Click("downloadHistoryToolStripMenuItem");
                 App.WaitFor(() => !app.Field<System.ComponentModel.BackgroundWorker>("backgroundDownloader").IsBusy, "the reload");
-                Assert.All(app.Rows.Where(r => r.Callsign == "W9DDD"), r => Assert.Equal(1, r.DxccId));
+                Assert.Equal(3, app.Rows.Count(r => r.Callsign == "W4XYZ"));
+                app.ClearCombo("cmbDxccSelection");
                 Assert.Contains(app.Rows, r => r.DxccId == 291);
             }
         }

@@ -60,7 +60,7 @@ namespace Tests.TestDataLib
         [Fact]
         public void DecodeHistoryCsvRecordWritesTheContinentAsACodeForOlderVersions()
         {
-            var codes = new[] { "", "AF", "AN", "AS", "NA", "OC", "EU" };
+            var codes = new[] { "AF", "AN", "AS", "EU", "NA", "OC", "SA" };
             for (int i = 0; i < 200; i++)
                 Assert.Contains(Fields(Fake.DecodeHistoryCsvRecord(1, false))[10], codes);
         }

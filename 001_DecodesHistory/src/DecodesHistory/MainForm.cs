@@ -47,6 +47,7 @@ public sealed partial class MainForm
     private CallsignSender _callsignSender;
     private CaptureListener _capture;
     private int _badCaptures;
+    private DecodeRecord _dxccOverrideRecord;
 
     public MainForm()
     {
@@ -537,6 +538,7 @@ public sealed partial class MainForm
     {
         if (cmbDxccSelection.SelectedItem is DecodesDB.DxccFilter dxcc)
         {
+            _dxccOverrideRecord = SelectedRecord();
             ClearOtherGroup3Selections(cmbDxccSelection);
             _filter.Dxcc = dxcc;
             ApplyFilter();
@@ -1185,11 +1187,11 @@ public sealed partial class MainForm
 
     /// <summary>
     /// The selected row's callsign gets the DXCC selected in the DXCC filter, now and after a
-    /// reload.
+    /// reload; with no row shown selected, the row that was selected when that DXCC was chosen.
     /// </summary>
     private void BtnAddSelectedDxccOverride_Click(object sender, EventArgs e)
     {
-        DecodeRecord record = SelectedRecord();
+        DecodeRecord record = SelectedRecord() ?? _dxccOverrideRecord;
         if (record == null || !(cmbDxccSelection.SelectedItem is DecodesDB.DxccFilter dxcc))
         {
             msStatusPosition.Status6 = "Select a row and a DXCC first";
@@ -1295,7 +1297,9 @@ public sealed partial class MainForm
         Directory.CreateDirectory(Config.SessionsFolder);
         try
         {
-            Process.Start(new ProcessStartInfo(Config.SessionsFolder) { UseShellExecute = true });
+            Process.Start(EnvironmentLib.IsMonoUnix()
+                ? new ProcessStartInfo("xdg-open", "\"" + Config.SessionsFolder + "\"") { UseShellExecute = false }
+                : new ProcessStartInfo(Config.SessionsFolder) { UseShellExecute = true });
         }
         catch (Exception ex) when (ex is Win32Exception || ex is InvalidOperationException)
         {

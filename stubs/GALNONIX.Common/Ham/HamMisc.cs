@@ -53,20 +53,20 @@ namespace GALNONIX.Common.Ham
     public static class ContHelper
     {
         /// <summary>
-        /// The code of a continent id: 2 AF, 3 AN, 4 AS, 5 NA, 6 OC, 7 EU, 8 SA; empty for any
+        /// The code of a continent id: 1 AF, 2 AN, 3 AS, 4 EU, 5 NA, 6 OC, 7 SA; empty for any
         /// other id.
         /// </summary>
         public static string Code(int continentId)
         {
             switch (continentId)
             {
-                case 2: return "AF";
-                case 3: return "AN";
-                case 4: return "AS";
+                case 1: return "AF";
+                case 2: return "AN";
+                case 3: return "AS";
+                case 4: return "EU";
                 case 5: return "NA";
                 case 6: return "OC";
-                case 7: return "EU";
-                case 8: return "SA";
+                case 7: return "SA";
                 default: return string.Empty;
             }
         }
