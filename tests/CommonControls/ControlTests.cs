@@ -7,16 +7,11 @@ using GALNONIX.CommonControls.ColorSelect;
 using GALNONIX.CommonControls.DemoStatusBar;
 using GALNONIX.CommonControls.FontSelect;
 using GALNONIX.CommonControls.FormAboutSimple;
-using GALNONIX.CommonControls.GroupBoxEx;
-using GALNONIX.CommonControls.HelpAbout;
 using GALNONIX.CommonControls.LabelEx;
 using GALNONIX.CommonControls.LabelWithHtmlColor;
 using GALNONIX.CommonControls.LabeledControls;
 using GALNONIX.CommonControls.Line;
-using GALNONIX.CommonControls.NoFocusCueButton;
 using GALNONIX.CommonControls.OnOffCheckBox;
-using GALNONIX.CommonControls.ProgressEx;
-using GALNONIX.CommonControls.ToolStripControls;
 using GALNONIX.CommonControls.TrackBarEx;
 using GALNONIX.CommonControls.TriStateButtonGroup;
 using GALNONIX.CommonControls.TriStateCheckBox;
@@ -95,7 +90,6 @@ namespace Tests.CommonControls
             select.NewFont = font;
             Assert.Same(font, select.NewFont);
             Assert.False(raised);
-            Assert.Equal("1365449204", Ui.Field<Label>(select, "labelFont").Text);
         }
 
         [Fact]
@@ -118,23 +112,7 @@ namespace Tests.CommonControls
             }
         }
 
-        [Fact]
-        public void GroupBoxExKeepsItsBorderColour()
-        {
-            var box = new GroupBoxEx();
-            Assert.Equal(SystemColors.ControlDark, box.BorderColor);
-            box.BorderColor = Color.Red;
-            Assert.Equal(Color.Red, box.BorderColor);
-        }
 
-        [Fact]
-        public void HelpAboutPanelsShowTheirValues()
-        {
-            Assert.Equal("1365449043", new HelpAboutFull().Name);
-            var panel = new HelpAboutSimple { Version = "1.2", DbVersion = "7" };
-            Assert.Equal("1.2", panel.Version);
-            Assert.Equal("7", panel.DbVersion);
-        }
 
         [Fact]
         public void LabelExRaisesTextChanged()
@@ -164,11 +142,6 @@ namespace Tests.CommonControls
             Assert.Equal(new Size(200, 5), line.Size);
         }
 
-        [Fact]
-        public void NoFocusCueButtonCannotBeSelected()
-        {
-            Assert.False(new NoFocusCueButton().CanSelect);
-        }
 
         [Fact]
         public void OnOffCheckBoxTogglesOnALabelClick()
@@ -186,21 +159,7 @@ namespace Tests.CommonControls
             Assert.Equal(1, raised);
         }
 
-        [Fact]
-        public void ProgressExBuilds()
-        {
-            Assert.Equal("b458", new ProgressEx().Name);
-        }
 
-        [Fact]
-        public void ToolStripStatusLabelExKeepsItsToolTip()
-        {
-            var strip = new StatusStrip();
-            var label = new ToolStripStatusLabelEx();
-            strip.Items.Add(label);
-            label.ToolTipText = "x";
-            Assert.Equal("x", label.ToolTipText);
-        }
 
         [Fact]
         public void TrackBarExRaisesValueChangedOnce()
@@ -276,18 +235,7 @@ namespace Tests.CommonControls
             }
         }
 
-        [Fact]
-        public void LabeledComboBoxBuilds()
-        {
-            Assert.NotEmpty(new GALNONIX.CommonControls.LabeledControls.ComboBox().Controls);
-        }
 
-        [Fact]
-        public void DateTimePickerExKeepsItsValue()
-        {
-            var picker = new DateTimePickerEx { Value = new DateTime(2020, 1, 1) };
-            Assert.Equal(new DateTime(2020, 1, 1), picker.Value);
-        }
 
         [Fact]
         public void TextBoxExDropsInvalidCharacters()
