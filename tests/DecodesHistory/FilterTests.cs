@@ -233,6 +233,16 @@ namespace Tests.DecodesHistory
                 app.RightClick("Source", app.RowOf(r => r.Source == "#2"));
                 app.Click("filterSelectedValueToolStripMenuItem");
                 Assert.All(app.Rows, r => Assert.Equal("#2", r.Source));
+
+                app.Commit("cmbSrcSelection", "#1");
+                app.RightClick("Source", 0);
+                app.Click("clearColumnFilterToolStripMenuItem");
+                app.Commit("cmbGroup1Selection", "20m");
+                app.RightClick("Band", -1);
+                app.Click("clearFilterToolStripMenuItem");
+                Assert.Equal(all, app.Rows.Length);
+                Assert.Contains("#1", app.Combo("cmbSrcSelection").Items.Cast<object>().Select(i => i.ToString()));
+                Assert.Contains("20m", app.Combo("cmbGroup1Selection").Items.Cast<object>().Select(i => i.ToString()));
             }
         }
 

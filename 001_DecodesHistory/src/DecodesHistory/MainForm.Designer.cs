@@ -261,7 +261,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             {
                 if (this.cmbSrcSelection.SelectedItem is DecodesDB.SourceFilter source)
                 {
-                    _filter.Source = source;
+                    _filter.Source = new DecodesDB.SourceFilter { Id = source.Id, Name = source.Name };
                     ApplyFilter();
                 }
             });

@@ -514,7 +514,7 @@ public sealed partial class MainForm
     {
         if (cmbGroup1Selection.SelectedItem is DecodesDB.BandFilter band)
         {
-            _filter.Band = band;
+            _filter.Band = new DecodesDB.BandFilter { Name = band.Name };
             ApplyFilter();
         }
     }
@@ -523,7 +523,7 @@ public sealed partial class MainForm
     {
         if (cmbGroup2Selection.SelectedItem is DecodesDB.ModeFilter mode)
         {
-            _filter.Mode = mode;
+            _filter.Mode = new DecodesDB.ModeFilter { Name = mode.Name };
             ApplyFilter();
         }
     }
@@ -590,7 +590,7 @@ public sealed partial class MainForm
         DecodeRecord record = RecordAt(dgvCallbackContextMenuStrip.Items[0].Tag as CellLocation);
         if (record != null && SelectComboItem(cmbGroup1Selection, record.Band, false))
         {
-            _filter.Band = (DecodesDB.BandFilter)cmbGroup1Selection.SelectedItem;
+            _filter.Band = new DecodesDB.BandFilter { Name = record.Band };
             ApplyFilter();
         }
     }
