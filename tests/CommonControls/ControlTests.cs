@@ -12,6 +12,7 @@ using GALNONIX.CommonControls.LabelWithHtmlColor;
 using GALNONIX.CommonControls.LabeledControls;
 using GALNONIX.CommonControls.Line;
 using GALNONIX.CommonControls.OnOffCheckBox;
+using GALNONIX.CommonControls.ToolStripControls;
 using GALNONIX.CommonControls.TrackBarEx;
 using GALNONIX.CommonControls.TriStateButtonGroup;
 using GALNONIX.CommonControls.TriStateCheckBox;
@@ -71,6 +72,7 @@ namespace Tests.CommonControls
         public void DemoStatusBarShowsPanesAndTheClock()
         {
             var bar = new DemoStatusBar();
+            Assert.True(bar.ClockVisible);
             bar.Status4 = "x";
             Assert.Equal("x", bar.Status4);
             Assert.Equal(DockStyle.Bottom, bar.Dock);
@@ -90,6 +92,12 @@ namespace Tests.CommonControls
             select.NewFont = font;
             Assert.Same(font, select.NewFont);
             Assert.False(raised);
+            using (var form = new Form())
+            {
+                form.Controls.Add(select);
+                form.Show();
+                Assert.Same(font, select.NewFont);
+            }
         }
 
         [Fact]
@@ -165,6 +173,7 @@ namespace Tests.CommonControls
         public void TrackBarExRaisesValueChangedOnce()
         {
             var bar = new TrackBarEx();
+            Assert.Equal(50, bar.Value);
             int raised = 0;
             bar.ValueChanged += (s, e) => raised++;
             bar.Value = 30;
@@ -243,6 +252,30 @@ namespace Tests.CommonControls
             var box = new TextBoxEx { RegexInValidPattern = "[0-9]" };
             box.Text = "a1b2";
             Assert.Equal("ab", box.Text);
+            using (var form = new Form())
+            {
+                form.Controls.Add(box);
+                form.Show();
+                TextBox inner = Ui.Field<TextBox>(box, "textBox1");
+                inner.SelectionStart = 1;
+                foreach (char typed in "1x")
+                    Ui.Call(inner, "WndProc", Message.Create(inner.Handle, 0x0102, (IntPtr)typed, IntPtr.Zero));
+                Assert.Equal("axb", box.Text);
+            }
+        }
+
+        [Fact]
+        public void ToolStripStatusLabelExShowsItsTipOnItsStrip()
+        {
+            using (var form = new Form())
+            {
+                var strip = new StatusStrip();
+                var label = new ToolStripStatusLabelEx { Text = "label", ToolTipText = "tip" };
+                strip.Items.Add(label);
+                form.Controls.Add(strip);
+                form.Show();
+                Assert.Equal("tip", Ui.Field<ToolTip>(label, "_toolTip").GetToolTip(strip));
+            }
         }
     }
 }

@@ -88,7 +88,7 @@ namespace GALNONIX.CommonControls.AlertTile
 			InitializeComponent();
 
 			// The props raise change events instead of the control polling them. Replacing a props
-			// object through its setter leaves these handlers attached to the old instance.
+			// object through its setter moves its handler to the new instance.
 			Tile.TilePropChanged += Tile_Change;
 			TextCallsign.TextPropChanged += TextCallsign_Event;
 			TextCountry.TextPropChanged += TextCountry_Event;
@@ -151,7 +151,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public BorderProps Border
 		{
 			get { return _mProperBorder; }
-			set { _mProperBorder = value; }
+			set
+			{
+				_mProperBorder.BorderPropsChanged -= Border_Change;
+				_mProperBorder = value;
+				_mProperBorder.BorderPropsChanged += Border_Change;
+			}
 		}
 
 		/// <summary>
@@ -176,7 +181,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public DataProps Data
 		{
 			get { return _mProperData; }
-			set { _mProperData = value; }
+			set
+			{
+				_mProperData.DataPropChanged -= Data_Changed;
+				_mProperData = value;
+				_mProperData.DataPropChanged += Data_Changed;
+			}
 		}
 
 		/// <summary>
@@ -187,7 +197,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public FlagProps FlagB4
 		{
 			get { return _mProperFlagB4; }
-			set { _mProperFlagB4 = value; }
+			set
+			{
+				_mProperFlagB4.FlagPropsChanged -= FlagB4_Event;
+				_mProperFlagB4 = value;
+				_mProperFlagB4.FlagPropsChanged += FlagB4_Event;
+			}
 		}
 
 		/// <summary>
@@ -198,7 +213,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public FlagProps FlagCq
 		{
 			get { return _mProperFlagCq; }
-			set { _mProperFlagCq = value; }
+			set
+			{
+				_mProperFlagCq.FlagPropsChanged -= FlagCq_Event;
+				_mProperFlagCq = value;
+				_mProperFlagCq.FlagPropsChanged += FlagCq_Event;
+			}
 		}
 
 		/// <summary>
@@ -209,7 +229,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public FlagProps FlagEqsl
 		{
 			get { return _mProperFlagEqsl; }
-			set { _mProperFlagEqsl = value; }
+			set
+			{
+				_mProperFlagEqsl.FlagPropsChanged -= FlagEqsl_Event;
+				_mProperFlagEqsl = value;
+				_mProperFlagEqsl.FlagPropsChanged += FlagEqsl_Event;
+			}
 		}
 
 		/// <summary>
@@ -220,7 +245,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public FlagProps FlagLotw
 		{
 			get { return _mProperFlagLotw; }
-			set { _mProperFlagLotw = value; }
+			set
+			{
+				_mProperFlagLotw.FlagPropsChanged -= FlagLotw_Event;
+				_mProperFlagLotw = value;
+				_mProperFlagLotw.FlagPropsChanged += FlagLotw_Event;
+			}
 		}
 
 		/// <summary>
@@ -231,7 +261,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public FlagProps FlagTxtMsg
 		{
 			get { return _mProperFlagMsgTxt; }
-			set { _mProperFlagMsgTxt = value; }
+			set
+			{
+				_mProperFlagMsgTxt.FlagPropsChanged -= FlagTxtMsg_Event;
+				_mProperFlagMsgTxt = value;
+				_mProperFlagMsgTxt.FlagPropsChanged += FlagTxtMsg_Event;
+			}
 		}
 
 		/// <summary>
@@ -242,7 +277,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public FlashProps Flash
 		{
 			get { return _mProperFlash; }
-			set { _mProperFlash = value; }
+			set
+			{
+				_mProperFlash.FlashPropsChanged -= Flash_Change;
+				_mProperFlash = value;
+				_mProperFlash.FlashPropsChanged += Flash_Change;
+			}
 		}
 
 		/// <summary>
@@ -266,7 +306,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public LevelProps Level
 		{
 			get { return _mProperLevel; }
-			set { _mProperLevel = value; }
+			set
+			{
+				_mProperLevel.LevelPropChanged -= Level_Event;
+				_mProperLevel = value;
+				_mProperLevel.LevelPropChanged += Level_Event;
+			}
 		}
 
 		/// <summary>
@@ -293,6 +338,7 @@ namespace GALNONIX.CommonControls.AlertTile
 				if (_mMatchColors == value)
 					return;
 				_mMatchColors = value;
+				Invalidate();
 			}
 		}
 
@@ -326,7 +372,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public TextProps TextB4
 		{
 			get { return _mProperTextB4; }
-			set { _mProperTextB4 = value; }
+			set
+			{
+				_mProperTextB4.TextPropChanged -= TextB4_Event;
+				_mProperTextB4 = value;
+				_mProperTextB4.TextPropChanged += TextB4_Event;
+			}
 		}
 
 		/// <summary>
@@ -337,7 +388,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public TextProps TextCallsign
 		{
 			get { return _mProperTextCallsign; }
-			set { _mProperTextCallsign = value; }
+			set
+			{
+				_mProperTextCallsign.TextPropChanged -= TextCallsign_Event;
+				_mProperTextCallsign = value;
+				_mProperTextCallsign.TextPropChanged += TextCallsign_Event;
+			}
 		}
 
 		/// <summary>
@@ -348,7 +404,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public TextProps TextCountry
 		{
 			get { return _mProperTextCountry; }
-			set { _mProperTextCountry = value; }
+			set
+			{
+				_mProperTextCountry.TextPropChanged -= TextCountry_Event;
+				_mProperTextCountry = value;
+				_mProperTextCountry.TextPropChanged += TextCountry_Event;
+			}
 		}
 
 		/// <summary>
@@ -359,7 +420,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public TextProps TextMode
 		{
 			get { return _mProperTextMode; }
-			set { _mProperTextMode = value; }
+			set
+			{
+				_mProperTextMode.TextPropChanged -= TextMode_Event;
+				_mProperTextMode = value;
+				_mProperTextMode.TextPropChanged += TextMode_Event;
+			}
 		}
 
 		/// <summary>
@@ -370,7 +436,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public TextProps TextSignal
 		{
 			get { return _mProperTextSignal; }
-			set { _mProperTextSignal = value; }
+			set
+			{
+				_mProperTextSignal.TextPropChanged -= TextSignal_Event;
+				_mProperTextSignal = value;
+				_mProperTextSignal.TextPropChanged += TextSignal_Event;
+			}
 		}
 
 		/// <summary>
@@ -381,7 +452,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public TextProps TextState
 		{
 			get { return _mProperTextState; }
-			set { _mProperTextState = value; }
+			set
+			{
+				_mProperTextState.TextPropChanged -= TextState_Event;
+				_mProperTextState = value;
+				_mProperTextState.TextPropChanged += TextState_Event;
+			}
 		}
 
 		/// <summary>
@@ -392,7 +468,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public StatusProps TextStatus
 		{
 			get { return _mProperTextStatus; }
-			set { _mProperTextStatus = value; }
+			set
+			{
+				_mProperTextStatus.StatusPropChanged -= TextStatus_Event;
+				_mProperTextStatus = value;
+				_mProperTextStatus.StatusPropChanged += TextStatus_Event;
+			}
 		}
 
 		/// <summary>
@@ -403,7 +484,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public TileProps Tile
 		{
 			get { return _mProperTile; }
-			set { _mProperTile = value; }
+			set
+			{
+				_mProperTile.TilePropChanged -= Tile_Change;
+				_mProperTile = value;
+				_mProperTile.TilePropChanged += Tile_Change;
+			}
 		}
 
 		/// <summary>
@@ -414,7 +500,12 @@ namespace GALNONIX.CommonControls.AlertTile
 		public ToolTipProps ToolTip
 		{
 			get { return _mProperToolTip; }
-			set { _mProperToolTip = value; }
+			set
+			{
+				_mProperToolTip.ToolTipPropChanged -= ToolTip_Update;
+				_mProperToolTip = value;
+				_mProperToolTip.ToolTipPropChanged += ToolTip_Update;
+			}
 		}
 
 		/// <summary>
@@ -466,6 +557,7 @@ namespace GALNONIX.CommonControls.AlertTile
 		{
 			ResumeLayout();
 			_mShowBorder = false;
+			Invalidate();
 		}
 
 		/// <summary>
@@ -1153,7 +1245,7 @@ namespace GALNONIX.CommonControls.AlertTile
 		/// <summary>
 		/// Outside design mode the requested width and height are ignored, and the control always
 		/// takes Tile.Size. Resizing therefore has to go through Tile.Size, which raises
-		/// TileChange.Size. In design mode no bounds are applied here.
+		/// TileChange.Size. In design mode the requested bounds are applied as they are.
 		/// </summary>
 		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
 		{
@@ -1162,6 +1254,8 @@ namespace GALNONIX.CommonControls.AlertTile
 				// x, y and specified pass through unchanged, so only the size is forced.
 				base.SetBoundsCore(x, y, Tile.Size.Width, Tile.Size.Height, specified);
 			}
+			else
+				base.SetBoundsCore(x, y, width, height, specified);
 		}
 
 		private void _AlertTile_DoubleClick(object sender, EventArgs e)
@@ -2014,18 +2108,22 @@ namespace GALNONIX.CommonControls.AlertTile
 		/// </summary>
 		private void Flash_Change(FlashChange changeWhat)
 		{
+			// A running timer takes a new interval at once.
+			tmrTileFlash.Interval = Flash.Interval;
+
 			// Re-entering while a flash is already running would snapshot the inverted tick
 			// colours over the saved originals. This guard also makes repeated enables harmless.
 			if (!Enabled || (Flash.Enabled && tmrTileFlash.Enabled))
 				return;
 
-			// The timer is switched before the interval is copied, so the first tick after
-			// enabling uses the Flash interval only if the timer has not already fired.
+			// Only a flash that ran has a snapshot to restore.
+			var myWasFlashing = tmrTileFlash.Enabled;
 			tmrTileFlash.Enabled = Flash.Enabled;
-			tmrTileFlash.Interval = Flash.Interval;
 
 			if (Flash.Enabled)
 			{
+				_mInvert = false;
+
 				_mCallsignStates.BackColor = Tile.Color;
 
 				_mCallsignStates.CallsignBackColor = TextCallsign.BackColor;
@@ -2060,7 +2158,7 @@ namespace GALNONIX.CommonControls.AlertTile
 				_mCallsignStates.FlagB4Color = FlagB4.Color;
 				_mCallsignStates.FlagTxtMsgColor = FlagTxtMsg.Color;
 			}
-			else
+			else if (myWasFlashing)
 			{
 				Tile.Color = _mCallsignStates.BackColor;
 
@@ -2260,7 +2358,7 @@ namespace GALNONIX.CommonControls.AlertTile
 
 		private void TextB4_Paint(PaintEventArgs e)
 		{
-			if (!TextB4.Visible)
+			if (!TextB4.Visible || !Data.IsB4)
 				return;
 
 			var myForeColor = MatchColors ? TextCallsign.ForeColor : TextB4.ForeColor;

@@ -100,10 +100,10 @@ namespace GALNONIX.CommonControls.AlertTile
 		/// they are refilled when the Segments setter runs.
 		/// </summary>
 		[XmlIgnore]
-		public int SegGap { get; set; }
+		public int SegGap { get; set; } = 1;
 
 		[XmlIgnore]
-		public int SegHeight { get; set; }
+		public int SegHeight { get; set; } = 10;
 
 		/// <summary>
 		/// One, Two and Three become width, height and gap; the defaults (2, 10, 1) give segments 2
@@ -131,7 +131,7 @@ namespace GALNONIX.CommonControls.AlertTile
 		/// changes.
 		/// </summary>
 		[XmlIgnore]
-		public int SegWidth { get; set; }
+		public int SegWidth { get; set; } = 2;
 
 		public LevelStyle Style
 		{
@@ -171,8 +171,8 @@ namespace GALNONIX.CommonControls.AlertTile
 		private Padding padding = new Padding(0);
 		private ContentPosition position = ContentPosition.TopRight;
 		/// <summary>
-		/// The Seg values are not filled from this default, since the field is set without going
-		/// through the setter.
+		/// The field is set without going through the setter, so the Seg values start at the same
+		/// defaults of their own.
 		/// </summary>
 		private IntValues segments = new IntValues(2, 10, 1, 0);
 		private LevelStyle style = LevelStyle.Ramp;

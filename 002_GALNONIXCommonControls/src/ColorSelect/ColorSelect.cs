@@ -268,7 +268,7 @@ namespace GALNONIX.CommonControls.ColorSelect {
 		private Color OpenCoorDialog(Color color) {
 			// Settings are read at each click, so changes to AllowFullOpen, FullOpen, ShowHelp or
 			// CustomColors take effect on the next open.
-			ColorDialog dialog = new ColorDialog {
+			using ColorDialog dialog = new ColorDialog {
 				AllowFullOpen = this.AllowFullOpen,
 				FullOpen = this.FullOpen,
 				ShowHelp = this.ShowHelp,

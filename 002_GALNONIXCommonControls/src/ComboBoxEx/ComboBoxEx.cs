@@ -115,6 +115,11 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 				return this.cbBox.DataSource;
 			}
 			set {
+				// A sorted combo box takes no data source, so sorting is switched off first.
+				if (value != null) {
+					this.cbBox.Sorted = false;
+				}
+
 				this.cbBox.DataSource = value;
 				// After a non-null source is bound, the first item is deselected, and the
 				// drop-down is widened to fit the widest item text. A null source leaves

@@ -120,6 +120,11 @@ namespace GALNONIX.CommonControls.ComboBoxPlusButton {
 				return this.cbBox.DataSource;
 			}
 			set {
+				// A sorted combo box takes no data source, so sorting is switched off first.
+				if (value != null) {
+					this.cbBox.Sorted = false;
+				}
+
 				this.cbBox.DataSource = value;
 				// Binding resets the selection to none, like ComboBoxEx. A null source leaves
 				// DropDownWidth unchanged.

@@ -160,9 +160,8 @@ namespace GALNONIX.CommonControls.DemoStatusBar
             /// </summary>
             public ClockProps()
             {
-                // These defaults match the clock fields of DemoStatusBar: disabled and no
-                // milliseconds. Visible differs, because mvClockVisible starts false while
-                // ClockProps.Visible starts true.
+                // These defaults match the clock fields of DemoStatusBar: disabled, visible and no
+                // milliseconds.
                 Enabled = false;
                 Visible = true;
                 ShowMillisecs = false;
@@ -853,9 +852,7 @@ namespace GALNONIX.CommonControls.DemoStatusBar
 
             set
             {
-                // The backing field starts false, but the pane is visible by default. The getter
-                // can therefore report false while the clock is showing, until this setter has
-                // been called.
+                // The backing field starts true, as the pane is visible by default.
                 mvClockVisible = value;
                 txtClock.Visible = value;
             }
@@ -903,7 +900,7 @@ namespace GALNONIX.CommonControls.DemoStatusBar
         #region Private
 
         private bool mvClockEnabled;
-        private bool mvClockVisible;
+        private bool mvClockVisible = true;
         private bool mvClockShowMillisecs;
 
         #endregion Private

@@ -97,7 +97,7 @@ namespace GALNONIX.CommonControls.FontSelect
         {
             try
             {
-                FontDialog dialog = new FontDialog { Font = this.selectedFont };
+                using FontDialog dialog = new FontDialog { Font = this.selectedFont };
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     Font newFont = dialog.Font;
@@ -130,12 +130,12 @@ namespace GALNONIX.CommonControls.FontSelect
         }
 
         /// <summary>
-        /// Starts from the control's own font, replacing any NewFont value assigned before Load.
+        /// Starts from the control's own font unless NewFont was assigned before Load.
         /// </summary>
         private void FontSelect_Load(object sender, EventArgs e)
         {
-            this.selectedFont = this.Font;
-            this.ShowFont(this.Font);
+            this.selectedFont = this.selectedFont ?? this.Font;
+            this.ShowFont(this.selectedFont);
             this.labelFont.Refresh();
         }
 

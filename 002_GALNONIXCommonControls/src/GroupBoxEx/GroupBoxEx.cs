@@ -1,6 +1,7 @@
 namespace GALNONIX.CommonControls.GroupBoxEx
 {
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
@@ -13,6 +14,7 @@ namespace GALNONIX.CommonControls.GroupBoxEx
     public sealed class GroupBoxEx : GroupBox
     {
         private Color borderColor;
+        private readonly List<Control> paintedAncestors = new List<Control>();
 
         [Localizable(true)]
         public GroupBoxEx()
@@ -74,14 +76,20 @@ namespace GALNONIX.CommonControls.GroupBoxEx
 
         /// <summary>
         /// Subscribes to Paint on every ancestor so this box repaints whenever one of them does.
-        /// Handlers are not removed, so repeated reparenting adds more subscriptions.
+        /// The former ancestors' handlers are removed first.
         /// </summary>
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
+            foreach (Control control in this.paintedAncestors)
+            {
+                control.Paint -= new PaintEventHandler(this.Parent_Paint);
+            }
+            this.paintedAncestors.Clear();
             for (Control control = this.Parent; control != null; control = control.Parent)
             {
                 control.Paint += new PaintEventHandler(this.Parent_Paint);
+                this.paintedAncestors.Add(control);
             }
         }
 

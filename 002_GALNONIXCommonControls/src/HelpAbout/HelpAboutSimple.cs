@@ -147,7 +147,7 @@ namespace GALNONIX.CommonControls.HelpAbout
             this.tableLayoutPanel.ColumnCount = 2;
             this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40f));
             this.tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60f));
-            this.tableLayoutPanel.Controls.Add(this.labelDbVersionValue, 0, 4);
+            this.tableLayoutPanel.Controls.Add(this.labelDbVersionValue, 1, 4);
             this.tableLayoutPanel.Controls.Add(this.labelDescriptionValue, 1, 7);
             this.tableLayoutPanel.Controls.Add(this.labelDescriptionCaption, 0, 7);
             this.tableLayoutPanel.Controls.Add(this.labelBuildDateValue, 1, 3);

@@ -13,7 +13,7 @@ namespace GALNONIX.CommonControls.LabelEx
     public class LabelEx : UserControl
     {
         private string toolTipText;
-        private System.Drawing.ContentAlignment textAlign;
+        private System.Drawing.ContentAlignment textAlign = System.Drawing.ContentAlignment.TopLeft;
         private IContainer components;
         private ToolTip toolTip;
         private Label label;
@@ -51,8 +51,7 @@ namespace GALNONIX.CommonControls.LabelEx
         }
 
         /// <summary>
-        /// Stored only; it is never applied to the inner label, so changing it does not move the
-        /// text.
+        /// Applied to the inner label, which places the text.
         /// </summary>
         public virtual System.Drawing.ContentAlignment TextAlign
         {
@@ -61,6 +60,7 @@ namespace GALNONIX.CommonControls.LabelEx
             set
             {
                 this.textAlign = value;
+                this.label.TextAlign = value;
             }
         }
 

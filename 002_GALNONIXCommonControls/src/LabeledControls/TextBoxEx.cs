@@ -159,9 +159,9 @@ namespace GALNONIX.CommonControls.LabeledControls
         #region Constants
         /// <summary>
         /// Read once per instance from a throwaway TextBox with system masking on, giving the
-        /// character the system uses to mask text.
+        /// character the system uses to mask text; the box is disposed again.
         /// </summary>
-        public char SystemPasswordChar { get; } = new TextBox { UseSystemPasswordChar = true }.PasswordChar;
+        public char SystemPasswordChar { get; }
         #endregion
 
         #region Fields
@@ -176,6 +176,10 @@ namespace GALNONIX.CommonControls.LabeledControls
         public TextBoxEx()
         {
             InitializeComponent2();
+            using (var box = new TextBox { UseSystemPasswordChar = true })
+            {
+                SystemPasswordChar = box.PasswordChar;
+            }
             // Gives regexPattern a value before any key is pressed; with the empty pattern the
             // KeyPress filter is off anyway.
             regexPattern = new Regex(regexValidPattern);
@@ -280,8 +284,12 @@ namespace GALNONIX.CommonControls.LabeledControls
         private void TextBox1_TextChanged(object sender, EventArgs e)
         {
             // Writes back through Text, which updates the inner box and can raise this event
-            // again, so the result is stripped once more.
-            Text = Regex.Replace(Text, regexInValidPattern, string.Empty);
+            // again, so the result is stripped once more. The caret moves back by the characters
+            // taken out, so typing goes on where it was.
+            string text = Regex.Replace(Text, regexInValidPattern, string.Empty);
+            int caret = Math.Max(0, textBox1.SelectionStart - (Text.Length - text.Length));
+            Text = text;
+            textBox1.SelectionStart = caret;
         }
         #endregion
         #region Fields

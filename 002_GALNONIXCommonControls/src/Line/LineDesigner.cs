@@ -3,8 +3,8 @@ using System.Windows.Forms.Design;
 namespace GALNONIX.CommonControls.Line
 {
     /// <summary>
-    /// Limits the design-time sizing handles by orientation. Both loses the top and bottom handles,
-    /// Vertical loses the left and right ones, and Horizontal keeps all of them.
+    /// Limits the design-time sizing handles by orientation. Horizontal loses the top and bottom
+    /// handles, Vertical loses the left and right ones, and Both keeps all of them.
     /// </summary>
     public class LineDesigner : ControlDesigner
     {
@@ -22,7 +22,7 @@ namespace GALNONIX.CommonControls.Line
 
                 switch (line.Orientation)
                 {
-                    case LineOrientation.Both:
+                    case LineOrientation.Horizontal:
                         return base.SelectionRules & ~(
                             SelectionRules.BottomSizeable
                             | SelectionRules.TopSizeable);

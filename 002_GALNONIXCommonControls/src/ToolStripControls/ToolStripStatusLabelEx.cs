@@ -75,7 +75,7 @@ namespace GALNONIX.CommonControls.ToolStripControls
                 this._toolTipText = value;
 
                 var parent = this.Parent;
-                // With no parent yet, the text is only stored and no tip is attached.
+                // With no parent yet, the text is only stored; OnParentChanged attaches it later.
                 if (parent != null)
                 {
                     // A ToolStripItem is not a Control, so the tip is registered on the owning
@@ -95,6 +95,30 @@ namespace GALNONIX.CommonControls.ToolStripControls
         {
             get => this._toolTip.ToolTipTitle;
             set => this._toolTip.ToolTipTitle = value;
+        }
+
+        /// <summary>
+        /// Attaches the stored tip to the strip that the label is laid out on.
+        /// </summary>
+        protected override void OnParentChanged(ToolStrip oldParent, ToolStrip newParent)
+        {
+            base.OnParentChanged(oldParent, newParent);
+            if (newParent != null)
+            {
+                this._toolTip.SetToolTip(newParent, this._toolTipText);
+            }
+        }
+
+        /// <summary>
+        /// Disposes the tip with the label.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this._toolTip.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

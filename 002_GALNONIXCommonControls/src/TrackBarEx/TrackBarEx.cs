@@ -23,6 +23,8 @@ namespace GALNONIX.CommonControls.TrackBarEx
         public TrackBarEx()
         {
             this.InitializeComponent();
+            // The designer sets the slider before its handler is attached, so Value starts from it.
+            this._valueStoreField = this.TrackBar.Value;
             // Double buffering with user paint reduces flicker on repaint; ResizeRedraw repaints
             // the whole control on every resize.
             this.SetStyle(
@@ -71,11 +73,16 @@ namespace GALNONIX.CommonControls.TrackBarEx
                     return;
                 }
 
+                // TrackBar.Value throws ArgumentOutOfRangeException outside Minimum..Maximum,
+                // which the designer sets to 0..100, so such a value leaves the field as it was.
+                if (value < this.TrackBar.Minimum || value > this.TrackBar.Maximum)
+                {
+                    throw new ArgumentOutOfRangeException(nameof(value));
+                }
+
                 // The field must change before TrackBar.Value does. Otherwise the nested call
                 // would repeat the update and ValueChanged would fire twice.
                 this._valueStoreField = value;
-                // TrackBar.Value throws ArgumentOutOfRangeException outside Minimum..Maximum,
-                // which the designer sets to 0..100.
                 this.TrackBar.Value = value;
                 this.ValueLabel.Text = value.ToString();
 

@@ -426,7 +426,7 @@ namespace GALNONIX.CommonControls.TriStateButtonGroup
         private void Button_Paint(object sender, PaintEventArgs e)
         {
             // Рисует границу кнопки
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, this.ButtonBorderColor, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, ((Control)sender).ClientRectangle, this.ButtonBorderColor, ButtonBorderStyle.Solid);
         }
 
         /// <summary>

@@ -237,7 +237,7 @@ namespace GALNONIX.CommonControls.TriStateCheckBox
 			TableMain.ColumnCount = 2;
 			TableMain.ColumnStyles.Add(new ColumnStyle());
 			TableMain.ColumnStyles.Add(new ColumnStyle());
-			TableMain.Controls.Add(HAAn, 0, 0);
+			TableMain.Controls.Add(HAAn, 1, 0);
 			TableMain.Controls.Add(CBCheckState, 0, 0);
 			TableMain.Dock = DockStyle.Fill;
 			TableMain.Location = new Point(0, 0);
