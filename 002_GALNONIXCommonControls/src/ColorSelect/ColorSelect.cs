@@ -264,7 +264,6 @@ namespace GALNONIX.CommonControls.ColorSelect {
 		/// Opens the coor dialog.
 		/// </summary>
 		/// <param name="color">The color.</param>
-		[SuppressMessage("Microsoft.Reliability", "CA2000:DisposeObjectsBeforeLosingScope", MessageId = "dialog")]
 		private Color OpenCoorDialog(Color color) {
 			// Settings are read at each click, so changes to AllowFullOpen, FullOpen, ShowHelp or
 			// CustomColors take effect on the next open.
