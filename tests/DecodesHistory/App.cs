@@ -42,7 +42,7 @@ namespace Tests.DecodesHistory
 
         public string Folder { get; }
         public MainForm Form { get; }
-        public DataGridView Grid => Field<DataGridView>("TableLayoutPanel1");
+        public DataGridView Grid => Field<DataGridView>("dgvDecodes");
         public DemoStatusBar Status => Field<DemoStatusBar>("msStatusPosition");
 
         public T Field<T>(string name) => Ui.Field<T>(Form, name);
@@ -85,7 +85,7 @@ namespace Tests.DecodesHistory
                 Grid.FirstDisplayedScrollingColumnIndex = index;
             Rectangle cell = Grid.GetCellDisplayRectangle(index, row, true);
             Ui.Call(Grid, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
-            ContextMenuStrip menu = new[] { "cghtContextMenuStrip", "dgvCallbackContextMenuStrip", "dgvContextMenuStrip", "dgvColumnHeaderContextMenuStrip" }
+            ContextMenuStrip menu = new[] { "callsignContextMenuStrip", "dgvCallbackContextMenuStrip", "dgvContextMenuStrip", "dgvColumnHeaderContextMenuStrip" }
                 .Select(Field<ContextMenuStrip>).SingleOrDefault(m => m.Visible);
             menu?.Close();
             return menu;
@@ -126,7 +126,7 @@ namespace Tests.DecodesHistory
         public void WaitDropDowns()
         {
             WaitFor(() => !Field<System.ComponentModel.BackgroundWorker>("bgwPopulateDropDowns").IsBusy
-                && Combo("cmbGroup1Selection").Items.Count > 0, "the drop-downs");
+                && Combo("cmbBandSelection").Items.Count > 0, "the drop-downs");
             Application.DoEvents();
         }
 

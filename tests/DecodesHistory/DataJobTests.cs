@@ -195,7 +195,7 @@ namespace Tests.DecodesHistory
         {
             using (var app = new App())
             {
-                app.Commit("cmbGroup1Selection", "20m");
+                app.Commit("cmbBandSelection", "20m");
                 app.Click("displayAsUtcTimeToolStripMenuItem");
                 app.Click("hideAllColumnsToolStripMenuItem");
                 Config.Settings.BlockedCalls.Add("K1ABC");
@@ -207,7 +207,7 @@ namespace Tests.DecodesHistory
                 Assert.Empty(Config.Settings.BlockedCalls);
                 Assert.Equal(string.Empty, Config.Settings.User.HomeGrid);
                 Assert.False(app.Field<ToolStripMenuItem>("displayAsUtcTimeToolStripMenuItem").Checked);
-                Assert.Equal(-1, app.Combo("cmbGroup1Selection").SelectedIndex);
+                Assert.Equal(-1, app.Combo("cmbBandSelection").SelectedIndex);
                 Assert.Equal("No filter", app.Status.Status4);
                 Assert.All(app.Grid.Columns.Cast<DataGridViewColumn>(), c => Assert.True(c.Visible));
                 Assert.Equal("Source", app.Grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).First().Name);

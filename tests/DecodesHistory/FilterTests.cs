@@ -19,15 +19,15 @@ namespace Tests.DecodesHistory
             using (var app = new App())
             {
                 int all = app.Rows.Length;
-                app.Commit("cmbGroup1Selection", "20m");
-                app.Commit("cmbGroup2Selection", "FT8");
+                app.Commit("cmbBandSelection", "20m");
+                app.Commit("cmbModeSelection", "FT8");
                 app.Commit("cmbSrcSelection", "#1");
                 Assert.NotEmpty(app.Rows);
                 Assert.All(app.Rows, r => Assert.Equal(new[] { "20m", "FT8", "#1" }, new[] { r.Band, r.Mode, r.Source }));
                 Assert.Equal("Source #1, Band 20m, Mode FT8", app.Status.Status4);
                 Assert.Equal(app.Rows.Length + " of 32", app.Status.Status1);
-                app.ClearCombo("cmbGroup1Selection");
-                app.ClearCombo("cmbGroup2Selection");
+                app.ClearCombo("cmbBandSelection");
+                app.ClearCombo("cmbModeSelection");
                 app.ClearCombo("cmbSrcSelection");
                 Assert.Equal(all, app.Rows.Length);
                 Assert.Equal("No filter", app.Status.Status4);
@@ -41,12 +41,12 @@ namespace Tests.DecodesHistory
         {
             ("cmbCallsignSelection", r => r.Callsign),
             ("cmbDxccSelection", r => r.Dxcc),
-            ("cmbUsStateSelection", r => r.Prefix),
+            ("cmbPrefixSelection", r => r.Prefix),
             ("cmbCqZoneSelection", r => r.CqZone.ToString()),
-            ("cmbItuZoneSelection", r => r.Continent),
-            ("cmbContinentSelection", r => r.State + " - " + r.StateName),
-            ("cmbUsStateSelection2", r => r.Grid),
-            ("cmbUsCountySelection", r => r.Cq)
+            ("cmbContinentSelection", r => r.Continent),
+            ("cmbStateSelection", r => r.State + " - " + r.StateName),
+            ("cmbGridSelection", r => r.Grid),
+            ("cmbCqSelection", r => r.Cq)
         };
 
         [Fact]
@@ -77,15 +77,15 @@ namespace Tests.DecodesHistory
         {
             using (var app = new App())
             {
-                var combos = new[] { "cmbSrcSelection", "cmbGroup1Selection", "cmbGroup2Selection" }.Concat(Group3.Select(g => g.Combo)).ToArray();
+                var combos = new[] { "cmbSrcSelection", "cmbBandSelection", "cmbModeSelection" }.Concat(Group3.Select(g => g.Combo)).ToArray();
                 Assert.All(combos, c => Assert.NotEqual(0, app.Combo(c).Items.Count));
                 int sources = app.Combo("cmbSrcSelection").Items.Count;
-                app.Commit("cmbGroup1Selection", "40m");
+                app.Commit("cmbBandSelection", "40m");
                 app.Click("testDataToolStripMenuItem");
                 app.WaitDropDowns();
                 App.WaitFor(() => app.Combo("cmbSrcSelection").Items.Count == sources + 1, "the test source");
                 Assert.Contains("#99", app.Combo("cmbSrcSelection").Items.Cast<object>().Select(i => i.ToString()));
-                Assert.Equal("40m", app.Combo("cmbGroup1Selection").SelectedItem.ToString());
+                Assert.Equal("40m", app.Combo("cmbBandSelection").SelectedItem.ToString());
             }
         }
 
@@ -96,10 +96,10 @@ namespace Tests.DecodesHistory
             {
                 DecodeRecord record = app.Rows.Last(r => r.Band == "20m");
                 app.Grid.CurrentCell = app.Grid.Rows[Array.IndexOf(app.Rows, record)].Cells["Snr"];
-                app.Commit("cmbGroup1Selection", "20m");
+                app.Commit("cmbBandSelection", "20m");
                 Assert.Same(record, app.Grid.CurrentRow.DataBoundItem);
                 Assert.Equal(record.Callsign, app.Status.Status2);
-                app.Commit("cmbGroup1Selection", "40m");
+                app.Commit("cmbBandSelection", "40m");
                 Assert.Null(app.Grid.CurrentCell);
                 Assert.Empty(app.Status.Status2);
                 app.Field<Button>("btnAddCallsignB4").PerformClick();
@@ -164,17 +164,17 @@ namespace Tests.DecodesHistory
                 int shown = app.Rows.Length;
                 foreach (Action<App> reset in new Action<App>[]
                 {
-                    a => a.Click("q3StatusBarToolStripMenuItem"),
+                    a => a.Click("resetFiltersToolStripMenuItem"),
                     a => Ui.Field<ToolStripStatusLabel>(a.Status, "labelStatus4").PerformClick()
                 })
                 {
-                    app.Commit("cmbGroup1Selection", "20m");
+                    app.Commit("cmbBandSelection", "20m");
                     app.Commit("cmbCallsignSelection", "K1ABC");
                     app.Click("undefinedOnlyToolStripMenuItem");
                     reset(app);
                     Assert.Equal(shown, app.Rows.Length);
                     Assert.Equal("No filter", app.Status.Status4);
-                    Assert.Equal(-1, app.Combo("cmbGroup1Selection").SelectedIndex);
+                    Assert.Equal(-1, app.Combo("cmbBandSelection").SelectedIndex);
                     Assert.Equal(-1, app.Combo("cmbCallsignSelection").SelectedIndex);
                 }
             }
@@ -187,7 +187,7 @@ namespace Tests.DecodesHistory
             {
                 var expected = new Dictionary<string, string>
                 {
-                    { "Callsign", "cghtContextMenuStrip" }, { "Source", "dgvCallbackContextMenuStrip" }, { "Band", "dgvCallbackContextMenuStrip" },
+                    { "Callsign", "callsignContextMenuStrip" }, { "Source", "dgvCallbackContextMenuStrip" }, { "Band", "dgvCallbackContextMenuStrip" },
                     { "Dxcc", "dgvCallbackContextMenuStrip" }, { "DxccId", "dgvCallbackContextMenuStrip" }, { "Continent", "dgvCallbackContextMenuStrip" },
                     { "State", "dgvCallbackContextMenuStrip" }, { "StateName", "dgvCallbackContextMenuStrip" }, { "Snr", "dgvContextMenuStrip" },
                     { "Message", "dgvContextMenuStrip" }
@@ -212,20 +212,20 @@ namespace Tests.DecodesHistory
                 app.RightClick("State", app.RowOf(r => r.State == "HI"));
                 app.Click("filterSelectedValueToolStripMenuItem");
                 Assert.All(app.Rows, r => Assert.Equal("HI", r.State));
-                Assert.Equal("HI - Hawaii", app.Combo("cmbContinentSelection").SelectedItem.ToString());
+                Assert.Equal("HI - Hawaii", app.Combo("cmbStateSelection").SelectedItem.ToString());
                 app.RightClick("Dxcc", 0);
                 app.Click("filterSelectedValueToolStripMenuItem");
                 Assert.All(app.Rows, r => Assert.Equal(110, r.DxccId));
                 Assert.Equal("Hawaii", app.Combo("cmbDxccSelection").SelectedItem.ToString());
-                Assert.Equal(-1, app.Combo("cmbContinentSelection").SelectedIndex);
+                Assert.Equal(-1, app.Combo("cmbStateSelection").SelectedIndex);
                 app.RightClick("Dxcc", 0);
                 app.Click("clearColumnFilterToolStripMenuItem");
                 Assert.Equal(all, app.Rows.Length);
 
                 app.RightClick("Band", app.RowOf(r => r.Band == "10m"));
-                app.Click("filterSelectedGroup1ToolStripMenuItem");
+                app.Click("filterSelectedBandToolStripMenuItem");
                 Assert.All(app.Rows, r => Assert.Equal("10m", r.Band));
-                Assert.Equal("10m", app.Combo("cmbGroup1Selection").SelectedItem.ToString());
+                Assert.Equal("10m", app.Combo("cmbBandSelection").SelectedItem.ToString());
                 app.RightClick("Band", -1);
                 app.Click("clearFilterToolStripMenuItem");
                 Assert.Equal(all, app.Rows.Length);
@@ -237,12 +237,12 @@ namespace Tests.DecodesHistory
                 app.Commit("cmbSrcSelection", "#1");
                 app.RightClick("Source", 0);
                 app.Click("clearColumnFilterToolStripMenuItem");
-                app.Commit("cmbGroup1Selection", "20m");
+                app.Commit("cmbBandSelection", "20m");
                 app.RightClick("Band", -1);
                 app.Click("clearFilterToolStripMenuItem");
                 Assert.Equal(all, app.Rows.Length);
                 Assert.Contains("#1", app.Combo("cmbSrcSelection").Items.Cast<object>().Select(i => i.ToString()));
-                Assert.Contains("20m", app.Combo("cmbGroup1Selection").Items.Cast<object>().Select(i => i.ToString()));
+                Assert.Contains("20m", app.Combo("cmbBandSelection").Items.Cast<object>().Select(i => i.ToString()));
             }
         }
 
@@ -275,11 +275,11 @@ namespace Tests.DecodesHistory
                 app.RightClick("Callsign", app.RowOf(r => r.Callsign == "K1ABC"));
                 app.Click("addCallsignToAllowedListToolStripMenuItem");
                 Config.Settings.BlockedCalls.Add("K1ABC");
-                app.Click("q3StatusBarToolStripMenuItem");
+                app.Click("resetFiltersToolStripMenuItem");
                 Assert.Contains(app.Rows, r => r.Callsign == "K1ABC");
 
                 Config.Settings.AllowedCalls.Add("G4ABC");
-                app.Click("q3StatusBarToolStripMenuItem");
+                app.Click("resetFiltersToolStripMenuItem");
                 Assert.Equal(all, app.Rows.Length);
             }
         }

@@ -120,7 +120,7 @@ namespace Tests.DecodesHistory
             using (var app = new App())
             {
                 app.Grid.Columns["Message"].Width = 5;
-                app.Field<Button>("btnExportAll").PerformClick();
+                app.Field<Button>("btnFitColumns").PerformClick();
                 Assert.True(app.Grid.Columns["Message"].Width > 20);
                 Assert.All(app.Grid.Columns.Cast<DataGridViewColumn>(), c => Assert.True(c.Width >= 20));
                 Assert.Equal(app.Grid.Columns["Message"].Width, Config.Settings.Columns.Single(c => c.Name == "Message").Width);
@@ -201,7 +201,7 @@ namespace Tests.DecodesHistory
                 Assert.Equal(DateTimeKind.Local, app.Rows[0].Time.Kind);
                 Assert.False(app.Field<ToolTip>("ttpKey").Active);
                 foreach (string item in new[] { "displayAsUtcTimeToolStripMenuItem", "displaySecondsColumnsToolStripMenuItem",
-                    "displayAsAlignedColumnsToolStripMenuItem", "enableBalloonTooltipsToolStripMenuItem2", "enableCircleOutSpotsToolStripMenuItem" })
+                    "displayAsAlignedColumnsToolStripMenuItem", "enableBalloonTooltipsToolStripMenuItem", "enableCircleOutSpotsToolStripMenuItem" })
                     app.Click(item);
                 Assert.Equal(DateTimeKind.Utc, app.Rows[0].Time.Kind);
                 Assert.Equal("yyyy-MM-dd HH:mm:ss", app.Grid.Columns["Time"].DefaultCellStyle.Format);
@@ -263,10 +263,10 @@ namespace Tests.DecodesHistory
         {
             using (var app = new App())
             {
-                app.Click("swl3StatusBarToolStripMenuItem");
+                app.Click("statusBarToolStripMenuItem");
                 Assert.False(app.Status.Visible);
                 Assert.False(Config.GetCheck("StatusBar", true));
-                app.Click("swl3StatusBarToolStripMenuItem");
+                app.Click("statusBarToolStripMenuItem");
                 Assert.True(app.Status.Visible);
             }
         }

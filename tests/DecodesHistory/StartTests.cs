@@ -84,7 +84,7 @@ namespace Tests.DecodesHistory
                     title = about.Text;
                     about.Close();
                 }));
-                app.Click("aboutToolStripMenuItem1");
+                app.Click("aboutToolStripMenuItem");
                 Assert.Equal(Application.ProductVersion, version);
                 Assert.Equal("About DecodesHistory", title);
             }

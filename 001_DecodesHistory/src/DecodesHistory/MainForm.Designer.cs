@@ -23,27 +23,27 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.mainTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPanel2 = new System.Windows.Forms.Panel();
-            this.TableLayoutPanel1 = new System.Windows.Forms.DataGridView();
+            this.pnlGrid = new System.Windows.Forms.Panel();
+            this.dgvDecodes = new System.Windows.Forms.DataGridView();
             this.Panel1 = new System.Windows.Forms.Panel();
             this.groupBoxEx2 = new GALNONIX.CommonControls.GroupBoxEx.GroupBoxEx();
             this.TableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
             this.cmbSrcSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
-            this.cmbGroup1Selection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
-            this.cmbGroup2Selection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
+            this.cmbBandSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
+            this.cmbModeSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
             this.groupBoxEx1 = new GALNONIX.CommonControls.GroupBoxEx.GroupBoxEx();
             this.TableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.cmbCallsignSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
             this.cmbDxccSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
-            this.cmbUsStateSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
+            this.cmbPrefixSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
             this.cmbCqZoneSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
-            this.cmbItuZoneSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
             this.cmbContinentSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
-            this.cmbUsStateSelection2 = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
-            this.cmbUsCountySelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
+            this.cmbStateSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
+            this.cmbGridSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
+            this.cmbCqSelection = new GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx();
             this.Panel2 = new System.Windows.Forms.Panel();
             this.btnExportVisible = new System.Windows.Forms.Button();
-            this.btnExportAll = new System.Windows.Forms.Button();
+            this.btnFitColumns = new System.Windows.Forms.Button();
             this.btnImportAdif = new System.Windows.Forms.Button();
             this.btnAddSelectedDxccOverride = new System.Windows.Forms.Button();
             this.btnCalcDistances = new System.Windows.Forms.Button();
@@ -59,7 +59,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.quitProgramToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.startStopCapturingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.closeQSOClearMenuToolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolsMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.columnVisibilityToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showAllColumnsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hideAllColumnsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -71,9 +71,9 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.createMissingWsjtDbProgramDataSubfoldersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.totalResetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.q3StatusBarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resetFiltersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewMenuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.swl3StatusBarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.statusBarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.downloadHistoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewMenuSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.sessionFilteringToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -83,8 +83,8 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.currentSessionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.currentPlusInactiveSessionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sessionColoursToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ujoinedColourToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.aborttedColourToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.unjoinedColourToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.abortedColourToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.rejoinColourToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tempClearColourToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.hiddenColourToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -96,7 +96,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.displaySecondsColumnsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.displayAsAlignedColumnsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewMenuSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-            this.enableBalloonTooltipsToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.enableBalloonTooltipsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.viewMenuSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.openSessionFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.testDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -115,13 +115,13 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.resetTempClearedFilterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.settingsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.aboutToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.backgroundDownloader = new System.ComponentModel.BackgroundWorker();
             this.ttpKey = new System.Windows.Forms.ToolTip(this.components);
             this.dgvContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.copySelectedCellToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copyWholeRowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.cghtContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.callsignContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.addCallsignToAllowedListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addCallsignToBlockedListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.callsignMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
@@ -136,12 +136,12 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.cellMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.uploadToExternalValueProgramToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copySelectedCellToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.filterSelectedGroup1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.filterSelectedBandToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.msStatusPosition = new GALNONIX.CommonControls.DemoStatusBar.DemoStatusBar();
             this.DecodesBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.mainTableLayoutPanel.SuspendLayout();
-            this.tableLayoutPanel2.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)this.TableLayoutPanel1).BeginInit();
+            this.pnlGrid.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dgvDecodes).BeginInit();
             this.Panel1.SuspendLayout();
             this.groupBoxEx2.SuspendLayout();
             this.TableLayoutPanel7.SuspendLayout();
@@ -150,7 +150,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.Panel2.SuspendLayout();
             this.mnuMainMenu.SuspendLayout();
             this.dgvContextMenuStrip.SuspendLayout();
-            this.cghtContextMenuStrip.SuspendLayout();
+            this.callsignContextMenuStrip.SuspendLayout();
             this.dgvColumnHeaderContextMenuStrip.SuspendLayout();
             this.dgvCallbackContextMenuStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.DecodesBindingSource).BeginInit();
@@ -159,36 +159,36 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             // mainTableLayoutPanel
             // 
             resources.ApplyResources(this.mainTableLayoutPanel, "mainTableLayoutPanel");
-            this.mainTableLayoutPanel.Controls.Add(this.tableLayoutPanel2, 0, 0);
+            this.mainTableLayoutPanel.Controls.Add(this.pnlGrid, 0, 0);
             this.mainTableLayoutPanel.Controls.Add(this.Panel1, 0, 1);
             this.mainTableLayoutPanel.Controls.Add(this.Panel2, 0, 2);
             this.mainTableLayoutPanel.Name = "mainTableLayoutPanel";
             // 
-            // tableLayoutPanel2
+            // pnlGrid
             // 
-            resources.ApplyResources(this.tableLayoutPanel2, "tableLayoutPanel2");
-            this.tableLayoutPanel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.tableLayoutPanel2.Controls.Add(this.TableLayoutPanel1);
-            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
+            resources.ApplyResources(this.pnlGrid, "pnlGrid");
+            this.pnlGrid.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlGrid.Controls.Add(this.dgvDecodes);
+            this.pnlGrid.Name = "pnlGrid";
             // 
-            // TableLayoutPanel1
+            // dgvDecodes
             // 
-            this.TableLayoutPanel1.AllowUserToAddRows = false;
-            this.TableLayoutPanel1.AllowUserToDeleteRows = false;
-            this.TableLayoutPanel1.AllowUserToOrderColumns = true;
-            this.TableLayoutPanel1.AllowUserToResizeRows = false;
-            resources.ApplyResources(this.TableLayoutPanel1, "TableLayoutPanel1");
-            this.TableLayoutPanel1.BackgroundColor = System.Drawing.SystemColors.Window;
-            this.TableLayoutPanel1.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.TableLayoutPanel1.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dgvDecodes.AllowUserToAddRows = false;
+            this.dgvDecodes.AllowUserToDeleteRows = false;
+            this.dgvDecodes.AllowUserToOrderColumns = true;
+            this.dgvDecodes.AllowUserToResizeRows = false;
+            resources.ApplyResources(this.dgvDecodes, "dgvDecodes");
+            this.dgvDecodes.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.dgvDecodes.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dgvDecodes.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Source Sans Pro", 8.142858F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.TableLayoutPanel1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.TableLayoutPanel1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvDecodes.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgvDecodes.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Source Sans Pro", 8.142858F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -196,27 +196,27 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.TableLayoutPanel1.DefaultCellStyle = dataGridViewCellStyle2;
-            this.TableLayoutPanel1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
-            this.TableLayoutPanel1.EnableHeadersVisualStyles = false;
-            this.TableLayoutPanel1.MultiSelect = false;
-            this.TableLayoutPanel1.Name = "TableLayoutPanel1";
-            this.TableLayoutPanel1.ReadOnly = true;
-            this.TableLayoutPanel1.RowHeadersVisible = false;
-            this.TableLayoutPanel1.RowTemplate.Height = 21;
-            this.TableLayoutPanel1.RowTemplate.ReadOnly = true;
-            this.TableLayoutPanel1.ShowCellErrors = false;
-            this.TableLayoutPanel1.ShowEditingIcon = false;
-            this.TableLayoutPanel1.ShowRowErrors = false;
-            this.TableLayoutPanel1.DataSourceChanged += new System.EventHandler(this.TableLayoutPanel1_DataSourceChanged);
-            this.TableLayoutPanel1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.TableLayoutPanel1_CellClick);
-            this.TableLayoutPanel1.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.TableLayoutPanel1_CellContextMenuStripNeeded);
-            this.TableLayoutPanel1.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.TableLayoutPanel1_CellPainting);
-            this.TableLayoutPanel1.ColumnAdded += new System.Windows.Forms.DataGridViewColumnEventHandler(this.TableLayoutPanel1_ColumnAdded);
-            this.TableLayoutPanel1.ColumnDisplayIndexChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.TableLayoutPanel1_ColumnDisplayIndexChanged);
-            this.TableLayoutPanel1.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.TableLayoutPanel1_ColumnWidthChanged);
-            this.TableLayoutPanel1.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.TableLayoutPanel1_DataBindingComplete);
-            this.TableLayoutPanel1.SelectionChanged += new System.EventHandler(this.TableLayoutPanel1_SelectionChanged);
+            this.dgvDecodes.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dgvDecodes.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            this.dgvDecodes.EnableHeadersVisualStyles = false;
+            this.dgvDecodes.MultiSelect = false;
+            this.dgvDecodes.Name = "dgvDecodes";
+            this.dgvDecodes.ReadOnly = true;
+            this.dgvDecodes.RowHeadersVisible = false;
+            this.dgvDecodes.RowTemplate.Height = 21;
+            this.dgvDecodes.RowTemplate.ReadOnly = true;
+            this.dgvDecodes.ShowCellErrors = false;
+            this.dgvDecodes.ShowEditingIcon = false;
+            this.dgvDecodes.ShowRowErrors = false;
+            this.dgvDecodes.DataSourceChanged += new System.EventHandler(this.DgvDecodes_DataSourceChanged);
+            this.dgvDecodes.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvDecodes_CellClick);
+            this.dgvDecodes.CellContextMenuStripNeeded += new System.Windows.Forms.DataGridViewCellContextMenuStripNeededEventHandler(this.DgvDecodes_CellContextMenuStripNeeded);
+            this.dgvDecodes.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.DgvDecodes_CellPainting);
+            this.dgvDecodes.ColumnAdded += new System.Windows.Forms.DataGridViewColumnEventHandler(this.DgvDecodes_ColumnAdded);
+            this.dgvDecodes.ColumnDisplayIndexChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.DgvDecodes_ColumnDisplayIndexChanged);
+            this.dgvDecodes.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.DgvDecodes_ColumnWidthChanged);
+            this.dgvDecodes.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.DgvDecodes_DataBindingComplete);
+            this.dgvDecodes.SelectionChanged += new System.EventHandler(this.DgvDecodes_SelectionChanged);
             // 
             // Panel1
             // 
@@ -238,8 +238,8 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             // 
             resources.ApplyResources(this.TableLayoutPanel7, "TableLayoutPanel7");
             this.TableLayoutPanel7.Controls.Add(this.cmbSrcSelection, 0, 2);
-            this.TableLayoutPanel7.Controls.Add(this.cmbGroup1Selection, 0, 0);
-            this.TableLayoutPanel7.Controls.Add(this.cmbGroup2Selection, 0, 1);
+            this.TableLayoutPanel7.Controls.Add(this.cmbBandSelection, 0, 0);
+            this.TableLayoutPanel7.Controls.Add(this.cmbModeSelection, 0, 1);
             this.TableLayoutPanel7.Name = "TableLayoutPanel7";
             // 
             // cmbSrcSelection
@@ -266,36 +266,36 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
                 }
             });
             // 
-            // cmbGroup1Selection
+            // cmbBandSelection
             // 
-            this.cmbGroup1Selection.CharacterCount = 5;
-            this.cmbGroup1Selection.DataSource = null;
-            resources.ApplyResources(this.cmbGroup1Selection, "cmbGroup1Selection");
-            this.cmbGroup1Selection.Name = "cmbGroup1Selection";
-            this.cmbGroup1Selection.SelectedIndex = -1;
-            this.cmbGroup1Selection.SelectedItem = null;
-            this.cmbGroup1Selection.Sorted = false;
-            this.cmbGroup1Selection.TabStop = false;
-            this.cmbGroup1Selection.SelectionCleared += new System.EventHandler(this.CmbBandSelection_SelectionCleared);
-            this.cmbGroup1Selection.SelectionChangeCommitted += new System.EventHandler(this.CmbBandSelection_SelectionChangeCommitted);
+            this.cmbBandSelection.CharacterCount = 5;
+            this.cmbBandSelection.DataSource = null;
+            resources.ApplyResources(this.cmbBandSelection, "cmbBandSelection");
+            this.cmbBandSelection.Name = "cmbBandSelection";
+            this.cmbBandSelection.SelectedIndex = -1;
+            this.cmbBandSelection.SelectedItem = null;
+            this.cmbBandSelection.Sorted = false;
+            this.cmbBandSelection.TabStop = false;
+            this.cmbBandSelection.SelectionCleared += new System.EventHandler(this.CmbBandSelection_SelectionCleared);
+            this.cmbBandSelection.SelectionChangeCommitted += new System.EventHandler(this.CmbBandSelection_SelectionChangeCommitted);
             // 
-            // cmbGroup2Selection
+            // cmbModeSelection
             // 
-            this.cmbGroup2Selection.BackColor = System.Drawing.SystemColors.Control;
-            this.cmbGroup2Selection.CharacterCount = 5;
-            this.cmbGroup2Selection.DataSource = null;
-            resources.ApplyResources(this.cmbGroup2Selection, "cmbGroup2Selection");
-            this.cmbGroup2Selection.Name = "cmbGroup2Selection";
-            this.cmbGroup2Selection.SelectedIndex = -1;
-            this.cmbGroup2Selection.SelectedItem = null;
-            this.cmbGroup2Selection.Sorted = false;
-            this.cmbGroup2Selection.TabStop = false;
-            this.cmbGroup2Selection.SelectionCleared += new System.EventHandler((sender, e) =>
+            this.cmbModeSelection.BackColor = System.Drawing.SystemColors.Control;
+            this.cmbModeSelection.CharacterCount = 5;
+            this.cmbModeSelection.DataSource = null;
+            resources.ApplyResources(this.cmbModeSelection, "cmbModeSelection");
+            this.cmbModeSelection.Name = "cmbModeSelection";
+            this.cmbModeSelection.SelectedIndex = -1;
+            this.cmbModeSelection.SelectedItem = null;
+            this.cmbModeSelection.Sorted = false;
+            this.cmbModeSelection.TabStop = false;
+            this.cmbModeSelection.SelectionCleared += new System.EventHandler((sender, e) =>
             {
                 _filter.Mode = new DecodesDB.ModeFilter();
                 ApplyFilter();
             });
-            this.cmbGroup2Selection.SelectionChangeCommitted += new System.EventHandler(this.CmbModeSelection_SelectionChangeCommitted);
+            this.cmbModeSelection.SelectionChangeCommitted += new System.EventHandler(this.CmbModeSelection_SelectionChangeCommitted);
             // 
             // groupBoxEx1
             // 
@@ -310,12 +310,12 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             resources.ApplyResources(this.TableLayoutPanel3, "TableLayoutPanel3");
             this.TableLayoutPanel3.Controls.Add(this.cmbCallsignSelection, 0, 0);
             this.TableLayoutPanel3.Controls.Add(this.cmbDxccSelection, 0, 1);
-            this.TableLayoutPanel3.Controls.Add(this.cmbUsStateSelection, 1, 2);
+            this.TableLayoutPanel3.Controls.Add(this.cmbPrefixSelection, 1, 2);
             this.TableLayoutPanel3.Controls.Add(this.cmbCqZoneSelection, 2, 1);
-            this.TableLayoutPanel3.Controls.Add(this.cmbItuZoneSelection, 2, 2);
-            this.TableLayoutPanel3.Controls.Add(this.cmbContinentSelection, 0, 2);
-            this.TableLayoutPanel3.Controls.Add(this.cmbUsStateSelection2, 1, 1);
-            this.TableLayoutPanel3.Controls.Add(this.cmbUsCountySelection, 1, 0);
+            this.TableLayoutPanel3.Controls.Add(this.cmbContinentSelection, 2, 2);
+            this.TableLayoutPanel3.Controls.Add(this.cmbStateSelection, 0, 2);
+            this.TableLayoutPanel3.Controls.Add(this.cmbGridSelection, 1, 1);
+            this.TableLayoutPanel3.Controls.Add(this.cmbCqSelection, 1, 0);
             this.TableLayoutPanel3.Name = "TableLayoutPanel3";
             // 
             // cmbCallsignSelection
@@ -354,18 +354,18 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.cmbDxccSelection.SelectionCleared += new System.EventHandler(this.CmbDXCCSelection_SelectionCleared);
             this.cmbDxccSelection.SelectionChangeCommitted += new System.EventHandler(this.CmbDXCCSelection_SelectionChangeCommitted);
             // 
-            // cmbUsStateSelection
+            // cmbPrefixSelection
             // 
-            this.cmbUsStateSelection.CharacterCount = 4;
-            this.cmbUsStateSelection.DataSource = null;
-            resources.ApplyResources(this.cmbUsStateSelection, "cmbUsStateSelection");
-            this.cmbUsStateSelection.Name = "cmbUsStateSelection";
-            this.cmbUsStateSelection.SelectedIndex = -1;
-            this.cmbUsStateSelection.SelectedItem = null;
-            this.cmbUsStateSelection.Sorted = false;
-            this.cmbUsStateSelection.TabStop = false;
-            this.cmbUsStateSelection.SelectionCleared += new System.EventHandler(this.CmbUSStateSelection_SelectionCleared);
-            this.cmbUsStateSelection.SelectionChangeCommitted += new System.EventHandler(this.CmbUSStateSelection_SelectionChangeCommitted);
+            this.cmbPrefixSelection.CharacterCount = 4;
+            this.cmbPrefixSelection.DataSource = null;
+            resources.ApplyResources(this.cmbPrefixSelection, "cmbPrefixSelection");
+            this.cmbPrefixSelection.Name = "cmbPrefixSelection";
+            this.cmbPrefixSelection.SelectedIndex = -1;
+            this.cmbPrefixSelection.SelectedItem = null;
+            this.cmbPrefixSelection.Sorted = false;
+            this.cmbPrefixSelection.TabStop = false;
+            this.cmbPrefixSelection.SelectionCleared += new System.EventHandler(this.CmbPrefixSelection_SelectionCleared);
+            this.cmbPrefixSelection.SelectionChangeCommitted += new System.EventHandler(this.CmbPrefixSelection_SelectionChangeCommitted);
             // 
             // cmbCqZoneSelection
             // 
@@ -390,32 +390,9 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
                 ApplyFilter();
             });
             // 
-            // cmbItuZoneSelection
-            // 
-            this.cmbItuZoneSelection.CharacterCount = 2;
-            this.cmbItuZoneSelection.DataSource = null;
-            resources.ApplyResources(this.cmbItuZoneSelection, "cmbItuZoneSelection");
-            this.cmbItuZoneSelection.Name = "cmbItuZoneSelection";
-            this.cmbItuZoneSelection.SelectedIndex = -1;
-            this.cmbItuZoneSelection.SelectedItem = null;
-            this.cmbItuZoneSelection.Sorted = false;
-            this.cmbItuZoneSelection.TabStop = false;
-            this.cmbItuZoneSelection.SelectionCleared += new System.EventHandler((sender, e) =>
-            {
-                _filter.Continent = string.Empty;
-                ApplyFilter();
-            });
-            this.cmbItuZoneSelection.SelectionChangeCommitted += new System.EventHandler((sender, e) =>
-            {
-                string continent = this.cmbItuZoneSelection.SelectedItem.ToString();
-                ClearOtherGroup3Selections(this.cmbItuZoneSelection);
-                _filter.Continent = continent;
-                ApplyFilter();
-            });
-            // 
             // cmbContinentSelection
             // 
-            this.cmbContinentSelection.CharacterCount = 16;
+            this.cmbContinentSelection.CharacterCount = 2;
             this.cmbContinentSelection.DataSource = null;
             resources.ApplyResources(this.cmbContinentSelection, "cmbContinentSelection");
             this.cmbContinentSelection.Name = "cmbContinentSelection";
@@ -423,53 +400,76 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.cmbContinentSelection.SelectedItem = null;
             this.cmbContinentSelection.Sorted = false;
             this.cmbContinentSelection.TabStop = false;
-            this.cmbContinentSelection.SelectionCleared += new System.EventHandler(this.CmbContinentSelection_SelectionCleared);
+            this.cmbContinentSelection.SelectionCleared += new System.EventHandler((sender, e) =>
+            {
+                _filter.Continent = string.Empty;
+                ApplyFilter();
+            });
             this.cmbContinentSelection.SelectionChangeCommitted += new System.EventHandler((sender, e) =>
             {
-                if (this.cmbContinentSelection.SelectedItem is DecodesDB.StateFilter state)
+                string continent = this.cmbContinentSelection.SelectedItem.ToString();
+                ClearOtherGroup3Selections(this.cmbContinentSelection);
+                _filter.Continent = continent;
+                ApplyFilter();
+            });
+            // 
+            // cmbStateSelection
+            // 
+            this.cmbStateSelection.CharacterCount = 16;
+            this.cmbStateSelection.DataSource = null;
+            resources.ApplyResources(this.cmbStateSelection, "cmbStateSelection");
+            this.cmbStateSelection.Name = "cmbStateSelection";
+            this.cmbStateSelection.SelectedIndex = -1;
+            this.cmbStateSelection.SelectedItem = null;
+            this.cmbStateSelection.Sorted = false;
+            this.cmbStateSelection.TabStop = false;
+            this.cmbStateSelection.SelectionCleared += new System.EventHandler(this.CmbStateSelection_SelectionCleared);
+            this.cmbStateSelection.SelectionChangeCommitted += new System.EventHandler((sender, e) =>
+            {
+                if (this.cmbStateSelection.SelectedItem is DecodesDB.StateFilter state)
                 {
-                    ClearOtherGroup3Selections(this.cmbContinentSelection);
+                    ClearOtherGroup3Selections(this.cmbStateSelection);
                     _filter.State = state;
                     ApplyFilter();
                 }
             });
             // 
-            // cmbUsStateSelection2
+            // cmbGridSelection
             // 
-            this.cmbUsStateSelection2.CharacterCount = 4;
-            this.cmbUsStateSelection2.DataSource = null;
-            resources.ApplyResources(this.cmbUsStateSelection2, "cmbUsStateSelection2");
-            this.cmbUsStateSelection2.Name = "cmbUsStateSelection2";
-            this.cmbUsStateSelection2.SelectedIndex = -1;
-            this.cmbUsStateSelection2.SelectedItem = null;
-            this.cmbUsStateSelection2.Sorted = false;
-            this.cmbUsStateSelection2.TabStop = false;
-            this.cmbUsStateSelection2.SelectionCleared += new System.EventHandler(this.CmbUSStateSelection2_SelectionCleared);
-            this.cmbUsStateSelection2.SelectionChangeCommitted += new System.EventHandler((sender, e) =>
+            this.cmbGridSelection.CharacterCount = 4;
+            this.cmbGridSelection.DataSource = null;
+            resources.ApplyResources(this.cmbGridSelection, "cmbGridSelection");
+            this.cmbGridSelection.Name = "cmbGridSelection";
+            this.cmbGridSelection.SelectedIndex = -1;
+            this.cmbGridSelection.SelectedItem = null;
+            this.cmbGridSelection.Sorted = false;
+            this.cmbGridSelection.TabStop = false;
+            this.cmbGridSelection.SelectionCleared += new System.EventHandler(this.CmbGridSelection_SelectionCleared);
+            this.cmbGridSelection.SelectionChangeCommitted += new System.EventHandler((sender, e) =>
             {
-                string grid = this.cmbUsStateSelection2.SelectedItem.ToString();
-                ClearOtherGroup3Selections(this.cmbUsStateSelection2);
+                string grid = this.cmbGridSelection.SelectedItem.ToString();
+                ClearOtherGroup3Selections(this.cmbGridSelection);
                 _filter.Grid = grid;
                 ApplyFilter();
             });
             // 
-            // cmbUsCountySelection
+            // cmbCqSelection
             // 
-            this.cmbUsCountySelection.CharacterCount = 4;
-            this.cmbUsCountySelection.DataSource = null;
-            resources.ApplyResources(this.cmbUsCountySelection, "cmbUsCountySelection");
-            this.cmbUsCountySelection.Name = "cmbUsCountySelection";
-            this.cmbUsCountySelection.SelectedIndex = -1;
-            this.cmbUsCountySelection.SelectedItem = null;
-            this.cmbUsCountySelection.Sorted = false;
-            this.cmbUsCountySelection.SelectionCleared += new System.EventHandler(this.CmbUsCountySelection_SelectionCleared);
-            this.cmbUsCountySelection.SelectionChangeCommitted += new System.EventHandler(this.CmbUsCountySelection_SelectionChangeCommitted);
+            this.cmbCqSelection.CharacterCount = 4;
+            this.cmbCqSelection.DataSource = null;
+            resources.ApplyResources(this.cmbCqSelection, "cmbCqSelection");
+            this.cmbCqSelection.Name = "cmbCqSelection";
+            this.cmbCqSelection.SelectedIndex = -1;
+            this.cmbCqSelection.SelectedItem = null;
+            this.cmbCqSelection.Sorted = false;
+            this.cmbCqSelection.SelectionCleared += new System.EventHandler(this.CmbCqSelection_SelectionCleared);
+            this.cmbCqSelection.SelectionChangeCommitted += new System.EventHandler(this.CmbCqSelection_SelectionChangeCommitted);
             // 
             // Panel2
             // 
             resources.ApplyResources(this.Panel2, "Panel2");
             this.Panel2.Controls.Add(this.btnExportVisible);
-            this.Panel2.Controls.Add(this.btnExportAll);
+            this.Panel2.Controls.Add(this.btnFitColumns);
             this.Panel2.Controls.Add(this.btnImportAdif);
             this.Panel2.Controls.Add(this.btnAddSelectedDxccOverride);
             this.Panel2.Controls.Add(this.btnCalcDistances);
@@ -483,16 +483,16 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.btnExportVisible.UseVisualStyleBackColor = true;
             this.btnExportVisible.Click += new System.EventHandler(this.BtnExportFiltered_Click);
             // 
-            // btnExportAll
+            // btnFitColumns
             // 
-            resources.ApplyResources(this.btnExportAll, "btnExportAll");
-            this.btnExportAll.Name = "btnExportAll";
-            this.btnExportAll.UseVisualStyleBackColor = true;
-            this.btnExportAll.Click += new System.EventHandler((sender, e) =>
+            resources.ApplyResources(this.btnFitColumns, "btnFitColumns");
+            this.btnFitColumns.Name = "btnFitColumns";
+            this.btnFitColumns.UseVisualStyleBackColor = true;
+            this.btnFitColumns.Click += new System.EventHandler((sender, e) =>
             {
-                this.TableLayoutPanel1.ColumnWidthChanged -= new System.Windows.Forms.DataGridViewColumnEventHandler(this.TableLayoutPanel1_ColumnWidthChanged);
-                AutoSizeColumns(this.TableLayoutPanel1, true);
-                this.TableLayoutPanel1.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.TableLayoutPanel1_ColumnWidthChanged);
+                this.dgvDecodes.ColumnWidthChanged -= new System.Windows.Forms.DataGridViewColumnEventHandler(this.DgvDecodes_ColumnWidthChanged);
+                AutoSizeColumns(this.dgvDecodes, true);
+                this.dgvDecodes.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.DgvDecodes_ColumnWidthChanged);
                 RefreshColumnLayout(20);
             });
             // 
@@ -555,7 +555,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             {
                 PrepareColumnsWindow();
                 ColumnsMessage message = new ColumnsMessage();
-                message.SetColumns(this.TableLayoutPanel1.Columns);
+                message.SetColumns(this.dgvDecodes.Columns);
                 _messageHub.Publish<ColumnsMessage>(message);
             });
             // 
@@ -578,7 +578,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             // 
             this.exportFilteredToolStripMenuItem.Name = "exportFilteredToolStripMenuItem";
             resources.ApplyResources(this.exportFilteredToolStripMenuItem, "exportFilteredToolStripMenuItem");
-            this.exportFilteredToolStripMenuItem.Click += new System.EventHandler(this.EXVisible_Click);
+            this.exportFilteredToolStripMenuItem.Click += new System.EventHandler(this.ExportFilteredToolStripMenuItem_Click);
             // 
             // exportSelectedToolStripMenuItem
             // 
@@ -601,7 +601,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             // 
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.startStopCapturingToolStripMenuItem,
-            this.closeQSOClearMenuToolStripMenuItem1,
+            this.toolsMenuSeparator,
             this.columnVisibilityToolStripMenuItem,
             this.calculateDistancesToolStripMenuItem,
             this.createMissingWsjtDbProgramDataSubfoldersToolStripMenuItem,
@@ -615,10 +615,10 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             resources.ApplyResources(this.startStopCapturingToolStripMenuItem, "startStopCapturingToolStripMenuItem");
             this.startStopCapturingToolStripMenuItem.Click += new System.EventHandler(this.StartStopCapturingToolStripMenuItem_Click);
             // 
-            // closeQSOClearMenuToolStripMenuItem1
+            // toolsMenuSeparator
             // 
-            this.closeQSOClearMenuToolStripMenuItem1.Name = "closeQSOClearMenuToolStripMenuItem1";
-            resources.ApplyResources(this.closeQSOClearMenuToolStripMenuItem1, "closeQSOClearMenuToolStripMenuItem1");
+            this.toolsMenuSeparator.Name = "toolsMenuSeparator";
+            resources.ApplyResources(this.toolsMenuSeparator, "toolsMenuSeparator");
             // 
             // columnVisibilityToolStripMenuItem
             // 
@@ -689,9 +689,9 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             // viewToolStripMenuItem
             // 
             this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.q3StatusBarToolStripMenuItem,
+            this.resetFiltersToolStripMenuItem,
             this.viewMenuSeparator1,
-            this.swl3StatusBarToolStripMenuItem,
+            this.statusBarToolStripMenuItem,
             this.downloadHistoryToolStripMenuItem,
             this.viewMenuSeparator2,
             this.sessionFilteringToolStripMenuItem,
@@ -704,7 +704,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.displaySecondsColumnsToolStripMenuItem,
             this.displayAsAlignedColumnsToolStripMenuItem,
             this.viewMenuSeparator4,
-            this.enableBalloonTooltipsToolStripMenuItem2,
+            this.enableBalloonTooltipsToolStripMenuItem,
             this.viewMenuSeparator5,
             this.openSessionFolderToolStripMenuItem,
             this.testDataToolStripMenuItem,
@@ -712,22 +712,22 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
             resources.ApplyResources(this.viewToolStripMenuItem, "viewToolStripMenuItem");
             // 
-            // q3StatusBarToolStripMenuItem
+            // resetFiltersToolStripMenuItem
             // 
-            resources.ApplyResources(this.q3StatusBarToolStripMenuItem, "q3StatusBarToolStripMenuItem");
-            this.q3StatusBarToolStripMenuItem.Name = "q3StatusBarToolStripMenuItem";
-            this.q3StatusBarToolStripMenuItem.Click += new System.EventHandler(this.CmdHomeMenu_Click);
+            resources.ApplyResources(this.resetFiltersToolStripMenuItem, "resetFiltersToolStripMenuItem");
+            this.resetFiltersToolStripMenuItem.Name = "resetFiltersToolStripMenuItem";
+            this.resetFiltersToolStripMenuItem.Click += new System.EventHandler(this.ResetFilters_Click);
             // 
             // viewMenuSeparator1
             // 
             this.viewMenuSeparator1.Name = "viewMenuSeparator1";
             resources.ApplyResources(this.viewMenuSeparator1, "viewMenuSeparator1");
             // 
-            // swl3StatusBarToolStripMenuItem
+            // statusBarToolStripMenuItem
             // 
-            this.swl3StatusBarToolStripMenuItem.Name = "swl3StatusBarToolStripMenuItem";
-            resources.ApplyResources(this.swl3StatusBarToolStripMenuItem, "swl3StatusBarToolStripMenuItem");
-            this.swl3StatusBarToolStripMenuItem.Click += new System.EventHandler(this.Swl3StatusBarToolStripMenuItem_Click);
+            this.statusBarToolStripMenuItem.Name = "statusBarToolStripMenuItem";
+            resources.ApplyResources(this.statusBarToolStripMenuItem, "statusBarToolStripMenuItem");
+            this.statusBarToolStripMenuItem.Click += new System.EventHandler(this.StatusBarToolStripMenuItem_Click);
             // 
             // downloadHistoryToolStripMenuItem
             // 
@@ -788,25 +788,25 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             // sessionColoursToolStripMenuItem
             // 
             this.sessionColoursToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ujoinedColourToolStripMenuItem,
-            this.aborttedColourToolStripMenuItem,
+            this.unjoinedColourToolStripMenuItem,
+            this.abortedColourToolStripMenuItem,
             this.rejoinColourToolStripMenuItem,
             this.tempClearColourToolStripMenuItem,
             this.hiddenColourToolStripMenuItem});
             this.sessionColoursToolStripMenuItem.Name = "sessionColoursToolStripMenuItem";
             resources.ApplyResources(this.sessionColoursToolStripMenuItem, "sessionColoursToolStripMenuItem");
             // 
-            // ujoinedColourToolStripMenuItem
+            // unjoinedColourToolStripMenuItem
             // 
-            this.ujoinedColourToolStripMenuItem.Name = "ujoinedColourToolStripMenuItem";
-            resources.ApplyResources(this.ujoinedColourToolStripMenuItem, "ujoinedColourToolStripMenuItem");
-            this.ujoinedColourToolStripMenuItem.Click += new System.EventHandler(this.UjoinedColourToolStripMenuItem0_Click);
+            this.unjoinedColourToolStripMenuItem.Name = "unjoinedColourToolStripMenuItem";
+            resources.ApplyResources(this.unjoinedColourToolStripMenuItem, "unjoinedColourToolStripMenuItem");
+            this.unjoinedColourToolStripMenuItem.Click += new System.EventHandler(this.UnjoinedColourToolStripMenuItem_Click);
             // 
-            // aborttedColourToolStripMenuItem
+            // abortedColourToolStripMenuItem
             // 
-            this.aborttedColourToolStripMenuItem.Name = "aborttedColourToolStripMenuItem";
-            resources.ApplyResources(this.aborttedColourToolStripMenuItem, "aborttedColourToolStripMenuItem");
-            this.aborttedColourToolStripMenuItem.Click += new System.EventHandler((sender, e) => PickAbortedColour(default(System.Drawing.Point)));
+            this.abortedColourToolStripMenuItem.Name = "abortedColourToolStripMenuItem";
+            resources.ApplyResources(this.abortedColourToolStripMenuItem, "abortedColourToolStripMenuItem");
+            this.abortedColourToolStripMenuItem.Click += new System.EventHandler((sender, e) => PickAbortedColour(default(System.Drawing.Point)));
             // 
             // rejoinColourToolStripMenuItem
             // 
@@ -818,7 +818,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             // 
             this.tempClearColourToolStripMenuItem.Name = "tempClearColourToolStripMenuItem";
             resources.ApplyResources(this.tempClearColourToolStripMenuItem, "tempClearColourToolStripMenuItem");
-            this.tempClearColourToolStripMenuItem.Click += new System.EventHandler(this.TempClearColourToolStripMenuItem0_Click);
+            this.tempClearColourToolStripMenuItem.Click += new System.EventHandler(this.TempClearColourToolStripMenuItem_Click);
             // 
             // hiddenColourToolStripMenuItem
             // 
@@ -878,12 +878,12 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.viewMenuSeparator4.Name = "viewMenuSeparator4";
             resources.ApplyResources(this.viewMenuSeparator4, "viewMenuSeparator4");
             // 
-            // enableBalloonTooltipsToolStripMenuItem2
+            // enableBalloonTooltipsToolStripMenuItem
             // 
-            this.enableBalloonTooltipsToolStripMenuItem2.CheckOnClick = true;
-            resources.ApplyResources(this.enableBalloonTooltipsToolStripMenuItem2, "enableBalloonTooltipsToolStripMenuItem2");
-            this.enableBalloonTooltipsToolStripMenuItem2.Name = "enableBalloonTooltipsToolStripMenuItem2";
-            this.enableBalloonTooltipsToolStripMenuItem2.Click += new System.EventHandler((sender, e) => SetBalloonTooltips(this.enableBalloonTooltipsToolStripMenuItem2.Checked));
+            this.enableBalloonTooltipsToolStripMenuItem.CheckOnClick = true;
+            resources.ApplyResources(this.enableBalloonTooltipsToolStripMenuItem, "enableBalloonTooltipsToolStripMenuItem");
+            this.enableBalloonTooltipsToolStripMenuItem.Name = "enableBalloonTooltipsToolStripMenuItem";
+            this.enableBalloonTooltipsToolStripMenuItem.Click += new System.EventHandler((sender, e) => SetBalloonTooltips(this.enableBalloonTooltipsToolStripMenuItem.Checked));
             // 
             // viewMenuSeparator5
             // 
@@ -1012,7 +1012,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.helpToolStripMenuItem.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.settingsToolStripMenuItem1,
-            this.aboutToolStripMenuItem1});
+            this.aboutToolStripMenuItem});
             this.helpToolStripMenuItem.Margin = new System.Windows.Forms.Padding(0, 0, 6, 0);
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             resources.ApplyResources(this.helpToolStripMenuItem, "helpToolStripMenuItem");
@@ -1023,11 +1023,11 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             resources.ApplyResources(this.settingsToolStripMenuItem1, "settingsToolStripMenuItem1");
             this.settingsToolStripMenuItem1.Click += new System.EventHandler((sender, e) => ShowConfigWindow());
             // 
-            // aboutToolStripMenuItem1
+            // aboutToolStripMenuItem
             // 
-            this.aboutToolStripMenuItem1.Name = "aboutToolStripMenuItem1";
-            resources.ApplyResources(this.aboutToolStripMenuItem1, "aboutToolStripMenuItem1");
-            this.aboutToolStripMenuItem1.Click += new System.EventHandler(this.AboutToolStripMenuItem_Click);
+            this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
+            resources.ApplyResources(this.aboutToolStripMenuItem, "aboutToolStripMenuItem");
+            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.AboutToolStripMenuItem_Click);
             // 
             // backgroundDownloader
             // 
@@ -1054,13 +1054,13 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.dgvContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.copySelectedCellToolStripMenuItem,
             this.copyWholeRowToolStripMenuItem});
-            this.dgvContextMenuStrip.Name = "cmnuKeyMenu";
+            this.dgvContextMenuStrip.Name = "dgvContextMenuStrip";
             resources.ApplyResources(this.dgvContextMenuStrip, "dgvContextMenuStrip");
             // 
-            // CopyToolStripMenuItem
+            // copySelectedCellToolStripMenuItem
             // 
-            this.copySelectedCellToolStripMenuItem.Name = "CopyToolStripMenuItem";
-            resources.ApplyResources(this.copySelectedCellToolStripMenuItem, "CopyToolStripMenuItem");
+            this.copySelectedCellToolStripMenuItem.Name = "copySelectedCellToolStripMenuItem";
+            resources.ApplyResources(this.copySelectedCellToolStripMenuItem, "copySelectedCellToolStripMenuItem");
             this.copySelectedCellToolStripMenuItem.Click += new System.EventHandler(this.CopySelectedCellToolStripMenuItem_Click);
             // 
             // copyWholeRowToolStripMenuItem
@@ -1069,16 +1069,16 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             resources.ApplyResources(this.copyWholeRowToolStripMenuItem, "copyWholeRowToolStripMenuItem");
             this.copyWholeRowToolStripMenuItem.Click += new System.EventHandler(this.CopyWholeRowToolStripMenuItem_Click);
             // 
-            // cghtContextMenuStrip
+            // callsignContextMenuStrip
             // 
-            this.cghtContextMenuStrip.ImageScalingSize = new System.Drawing.Size(28, 28);
-            this.cghtContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.callsignContextMenuStrip.ImageScalingSize = new System.Drawing.Size(28, 28);
+            this.callsignContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.addCallsignToAllowedListToolStripMenuItem,
             this.addCallsignToBlockedListToolStripMenuItem,
             this.callsignMenuSeparator,
             this.selectCallsignToolStripMenuItem});
-            this.cghtContextMenuStrip.Name = "cmnuKeyMenu";
-            resources.ApplyResources(this.cghtContextMenuStrip, "cghtContextMenuStrip");
+            this.callsignContextMenuStrip.Name = "callsignContextMenuStrip";
+            resources.ApplyResources(this.callsignContextMenuStrip, "callsignContextMenuStrip");
             // 
             // addCallsignToAllowedListToolStripMenuItem
             // 
@@ -1103,11 +1103,11 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             resources.ApplyResources(this.selectCallsignToolStripMenuItem, "selectCallsignToolStripMenuItem");
             this.selectCallsignToolStripMenuItem.Click += new System.EventHandler((sender, e) =>
             {
-                object tag = this.cghtContextMenuStrip.Items[0].Tag;
+                object tag = this.callsignContextMenuStrip.Items[0].Tag;
                 if (tag == null)
                     return;
                 CellLocation location = (CellLocation)tag;
-                string callsign = this.TableLayoutPanel1.Rows[location.RowIndex].Cells[location.ColumnIndex].Value.ToString().Trim();
+                string callsign = this.dgvDecodes.Rows[location.RowIndex].Cells[location.ColumnIndex].Value.ToString().Trim();
                 if (string.IsNullOrEmpty(callsign))
                     return;
                 PrepareCallsignSelection();
@@ -1122,7 +1122,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.dgvColumnHeaderContextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.moveColumnToDefaultPositionToolStripMenuItem,
             this.clearFilterToolStripMenuItem});
-            this.dgvColumnHeaderContextMenuStrip.Name = "cmnuKeyMenu";
+            this.dgvColumnHeaderContextMenuStrip.Name = "dgvColumnHeaderContextMenuStrip";
             resources.ApplyResources(this.dgvColumnHeaderContextMenuStrip, "dgvColumnHeaderContextMenuStrip");
             // 
             // moveColumnToDefaultPositionToolStripMenuItem
@@ -1150,11 +1150,11 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
                 {
                     case "Band":
                         _filter.Band.Name = string.Empty;
-                        this.cmbGroup1Selection.ClearSelection();
+                        this.cmbBandSelection.ClearSelection();
                         break;
                     case "Mode":
                         _filter.Mode.Name = string.Empty;
-                        this.cmbGroup2Selection.ClearSelection();
+                        this.cmbModeSelection.ClearSelection();
                         break;
                     default:
                         return;
@@ -1169,7 +1169,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
                 try
                 {
                   Task t1 = Task.Run(() => BackgroundSourceFill());
-                  Task t2 = Task.Run(() => BackgroundGroup2Fill());
+                  Task t2 = Task.Run(() => BackgroundModeFill());
                   Task t3 = Task.Run(() => BackgroundDxccFill());
                   Task.WaitAll(t1, t2, t3);
                 }
@@ -1186,8 +1186,8 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.cellMenuSeparator,
             this.uploadToExternalValueProgramToolStripMenuItem,
             this.copySelectedCellToolStripMenuItem1,
-            this.filterSelectedGroup1ToolStripMenuItem});
-            this.dgvCallbackContextMenuStrip.Name = "cmnuKeyMenu";
+            this.filterSelectedBandToolStripMenuItem});
+            this.dgvCallbackContextMenuStrip.Name = "dgvCallbackContextMenuStrip";
             resources.ApplyResources(this.dgvCallbackContextMenuStrip, "dgvCallbackContextMenuStrip");
             // 
             // filterSelectedValueToolStripMenuItem
@@ -1202,10 +1202,10 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
                 if (tag == null)
                     return;
                 CellLocation location = (CellLocation)tag;
-                string value = this.TableLayoutPanel1.Rows[location.RowIndex].Cells[location.ColumnIndex].Value.ToString().Trim();
+                string value = this.dgvDecodes.Rows[location.RowIndex].Cells[location.ColumnIndex].Value.ToString().Trim();
                 if (string.IsNullOrEmpty(value))
                     return;
-                string columnName = this.TableLayoutPanel1.Columns[location.ColumnIndex].Name;
+                string columnName = this.dgvDecodes.Columns[location.ColumnIndex].Name;
                 switch (columnName)
                 {
                     case "Callsign":
@@ -1235,20 +1235,20 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
                         break;
                     }
                     case "Continent":
-                        if (SelectComboItem(this.cmbItuZoneSelection, value, true))
+                        if (SelectComboItem(this.cmbContinentSelection, value, true))
                             _filter.Continent = value;
                         break;
                     case "State":
                     {
                         string stateName = _dataLookup.StateName(value);
-                        if (SelectComboItem(this.cmbContinentSelection, value + " - " + stateName, true))
+                        if (SelectComboItem(this.cmbStateSelection, value + " - " + stateName, true))
                             _filter.State = new DecodesDB.StateFilter { Code = value, Name = stateName };
                         break;
                     }
                     case "StateName":
                     {
                         string stateCode = _dataLookup.StateCode(value);
-                        if (SelectComboItem(this.cmbContinentSelection, stateCode + " - " + value, true))
+                        if (SelectComboItem(this.cmbStateSelection, stateCode + " - " + value, true))
                             _filter.State = new DecodesDB.StateFilter { Code = stateCode, Name = value };
                         break;
                     }
@@ -1311,11 +1311,11 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             resources.ApplyResources(this.copySelectedCellToolStripMenuItem1, "copySelectedCellToolStripMenuItem1");
             this.copySelectedCellToolStripMenuItem1.Click += new System.EventHandler(this.CopySelectedCellToolStripMenuItem1_Click);
             // 
-            // filterSelectedGroup1ToolStripMenuItem
+            // filterSelectedBandToolStripMenuItem
             // 
-            this.filterSelectedGroup1ToolStripMenuItem.Name = "filterSelectedGroup1ToolStripMenuItem";
-            resources.ApplyResources(this.filterSelectedGroup1ToolStripMenuItem, "filterSelectedGroup1ToolStripMenuItem");
-            this.filterSelectedGroup1ToolStripMenuItem.Click += new System.EventHandler(this.FilterSelectedGroup1ToolStripMenuItem_Click);
+            this.filterSelectedBandToolStripMenuItem.Name = "filterSelectedBandToolStripMenuItem";
+            resources.ApplyResources(this.filterSelectedBandToolStripMenuItem, "filterSelectedBandToolStripMenuItem");
+            this.filterSelectedBandToolStripMenuItem.Click += new System.EventHandler(this.FilterSelectedBandToolStripMenuItem_Click);
             // 
             // msStatusPosition
             // 
@@ -1350,7 +1350,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.msStatusPosition.StatusToolTipText4 = "BaseNode: ./L17[not-logged]";
             this.msStatusPosition.StatusToolTipText5 = null;
             this.msStatusPosition.StatusToolTipText6 = null;
-            this.msStatusPosition.Status4Click += new System.EventHandler(this.CmdHomeMenu_Click);
+            this.msStatusPosition.Status4Click += new System.EventHandler(this.ResetFilters_Click);
             // 
             // DecodesBindingSource
             // 
@@ -1371,8 +1371,8 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.Shown += new System.EventHandler(this.MainForm_Shown);
             this.Resize += new System.EventHandler(this.MainForm_Resize);
             this.mainTableLayoutPanel.ResumeLayout(false);
-            this.tableLayoutPanel2.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.TableLayoutPanel1)).EndInit();
+            this.pnlGrid.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvDecodes)).EndInit();
             this.Panel1.ResumeLayout(false);
             this.groupBoxEx2.ResumeLayout(false);
             this.TableLayoutPanel7.ResumeLayout(false);
@@ -1382,7 +1382,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
             this.mnuMainMenu.ResumeLayout(false);
             this.mnuMainMenu.PerformLayout();
             this.dgvContextMenuStrip.ResumeLayout(false);
-            this.cghtContextMenuStrip.ResumeLayout(false);
+            this.callsignContextMenuStrip.ResumeLayout(false);
             this.dgvColumnHeaderContextMenuStrip.ResumeLayout(false);
             this.dgvCallbackContextMenuStrip.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.DecodesBindingSource)).EndInit();
@@ -1405,27 +1405,27 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TableLayoutPanel mainTableLayoutPanel;
-        private System.Windows.Forms.Panel tableLayoutPanel2;
-        private System.Windows.Forms.DataGridView TableLayoutPanel1;
+        private System.Windows.Forms.Panel pnlGrid;
+        private System.Windows.Forms.DataGridView dgvDecodes;
         private System.Windows.Forms.Panel Panel1;
         private GALNONIX.CommonControls.GroupBoxEx.GroupBoxEx groupBoxEx2;
         private System.Windows.Forms.TableLayoutPanel TableLayoutPanel7;
         private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbSrcSelection;
-        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbGroup1Selection;
-        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbGroup2Selection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbBandSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbModeSelection;
         private GALNONIX.CommonControls.GroupBoxEx.GroupBoxEx groupBoxEx1;
         private System.Windows.Forms.TableLayoutPanel TableLayoutPanel3;
         private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbCallsignSelection;
         private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbDxccSelection;
-        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbUsStateSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbPrefixSelection;
         private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbCqZoneSelection;
-        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbItuZoneSelection;
         private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbContinentSelection;
-        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbUsStateSelection2;
-        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbUsCountySelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbStateSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbGridSelection;
+        private GALNONIX.CommonControls.ComboBoxEx.ComboBoxEx cmbCqSelection;
         private System.Windows.Forms.Panel Panel2;
         private System.Windows.Forms.Button btnExportVisible;
-        private System.Windows.Forms.Button btnExportAll;
+        private System.Windows.Forms.Button btnFitColumns;
         private System.Windows.Forms.Button btnImportAdif;
         private System.Windows.Forms.Button btnAddSelectedDxccOverride;
         private System.Windows.Forms.Button btnCalcDistances;
@@ -1441,7 +1441,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
         private System.Windows.Forms.ToolStripMenuItem quitProgramToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem startStopCapturingToolStripMenuItem;
-        private System.Windows.Forms.ToolStripSeparator closeQSOClearMenuToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripSeparator toolsMenuSeparator;
         private System.Windows.Forms.ToolStripMenuItem columnVisibilityToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem showAllColumnsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem hideAllColumnsToolStripMenuItem;
@@ -1453,9 +1453,9 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
         private System.Windows.Forms.ToolStripMenuItem createMissingWsjtDbProgramDataSubfoldersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem totalResetToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem q3StatusBarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem resetFiltersToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator viewMenuSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem swl3StatusBarToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem statusBarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem downloadHistoryToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator viewMenuSeparator2;
         private System.Windows.Forms.ToolStripMenuItem sessionFilteringToolStripMenuItem;
@@ -1465,8 +1465,8 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
         private System.Windows.Forms.ToolStripMenuItem currentSessionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem currentPlusInactiveSessionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sessionColoursToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem ujoinedColourToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aborttedColourToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem unjoinedColourToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem abortedColourToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem rejoinColourToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tempClearColourToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem hiddenColourToolStripMenuItem;
@@ -1478,7 +1478,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
         private System.Windows.Forms.ToolStripMenuItem displaySecondsColumnsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem displayAsAlignedColumnsToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator viewMenuSeparator4;
-        private System.Windows.Forms.ToolStripMenuItem enableBalloonTooltipsToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem enableBalloonTooltipsToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator viewMenuSeparator5;
         private System.Windows.Forms.ToolStripMenuItem openSessionFolderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem testDataToolStripMenuItem;
@@ -1497,13 +1497,13 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
         private System.Windows.Forms.ToolStripMenuItem resetTempClearedFilterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.ComponentModel.BackgroundWorker backgroundDownloader;
         private System.Windows.Forms.ToolTip ttpKey;
         private System.Windows.Forms.ContextMenuStrip dgvContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem copySelectedCellToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem copyWholeRowToolStripMenuItem;
-        private System.Windows.Forms.ContextMenuStrip cghtContextMenuStrip;
+        private System.Windows.Forms.ContextMenuStrip callsignContextMenuStrip;
         private System.Windows.Forms.ToolStripMenuItem addCallsignToAllowedListToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addCallsignToBlockedListToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator callsignMenuSeparator;
@@ -1518,7 +1518,7 @@ public sealed partial class MainForm : Form, ISubscriber<ConfigChangedMessage>, 
         private System.Windows.Forms.ToolStripSeparator cellMenuSeparator;
         private System.Windows.Forms.ToolStripMenuItem uploadToExternalValueProgramToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem copySelectedCellToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem filterSelectedGroup1ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem filterSelectedBandToolStripMenuItem;
         private GALNONIX.CommonControls.DemoStatusBar.DemoStatusBar msStatusPosition;
         private System.Windows.Forms.BindingSource DecodesBindingSource;
 }

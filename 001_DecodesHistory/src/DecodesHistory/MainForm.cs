@@ -53,10 +53,10 @@ public sealed partial class MainForm
     {
         InitializeComponent();
         DecodesBindingSource.DataSource = _shown;
-        TableLayoutPanel1.DataSource = DecodesBindingSource;
+        dgvDecodes.DataSource = DecodesBindingSource;
         _clock.Tick += (sender, e) => _messageHub.Publish(new ClockTickMessage());
         if (EnvironmentLib.IsMonoUnix())
-            TableLayoutPanel1.MouseUp += TableLayoutPanel1_MouseUp;
+            dgvDecodes.MouseUp += DgvDecodes_MouseUp;
         _messageHub.Subscribe<ConfigChangedMessage>(this);
         _messageHub.Subscribe<StatusChangedMessage>(this);
         _messageHub.Subscribe<ItemHolder>(this);
@@ -71,11 +71,11 @@ public sealed partial class MainForm
 
     private IEnumerable<ComboBoxEx> Group3Combos => new[]
     {
-        cmbCallsignSelection, cmbDxccSelection, cmbUsStateSelection, cmbCqZoneSelection,
-        cmbItuZoneSelection, cmbContinentSelection, cmbUsStateSelection2, cmbUsCountySelection
+        cmbCallsignSelection, cmbDxccSelection, cmbPrefixSelection, cmbCqZoneSelection,
+        cmbContinentSelection, cmbStateSelection, cmbGridSelection, cmbCqSelection
     };
 
-    private IEnumerable<ComboBoxEx> AllCombos => new[] { cmbSrcSelection, cmbGroup1Selection, cmbGroup2Selection }.Concat(Group3Combos);
+    private IEnumerable<ComboBoxEx> AllCombos => new[] { cmbSrcSelection, cmbBandSelection, cmbModeSelection }.Concat(Group3Combos);
 
     /// <summary>
     /// The saved View and Settings checks, by their Config key.
@@ -88,10 +88,10 @@ public sealed partial class MainForm
         { "DisplayAsUtcTime", displayAsUtcTimeToolStripMenuItem },
         { "DisplaySecondsColumns", displaySecondsColumnsToolStripMenuItem },
         { "DisplayAsAlignedColumns", displayAsAlignedColumnsToolStripMenuItem },
-        { "EnableBalloonTooltips", enableBalloonTooltipsToolStripMenuItem2 },
+        { "EnableBalloonTooltips", enableBalloonTooltipsToolStripMenuItem },
         { "AutoCommitColumnChanges", autoCommitColumnChangesToolStripMenuItem },
         { "BXSetup", bXSetupToolStripMenuItem },
-        { "StatusBar", swl3StatusBarToolStripMenuItem }
+        { "StatusBar", statusBarToolStripMenuItem }
     };
 
     private Dictionary<ToolStripMenuItem, SwlMode> SwlItems => new Dictionary<ToolStripMenuItem, SwlMode>
@@ -115,19 +115,19 @@ public sealed partial class MainForm
         foreach (KeyValuePair<ToolStripMenuItem, SwlMode> item in SwlItems)
             item.Key.Checked = item.Value == settings.SwlMode;
         DecodeRecord.DisplayUtc = displayAsUtcTimeToolStripMenuItem.Checked;
-        msStatusPosition.Visible = swl3StatusBarToolStripMenuItem.Checked;
+        msStatusPosition.Visible = statusBarToolStripMenuItem.Checked;
         SetAlignedColumns(displayAsAlignedColumnsToolStripMenuItem.Checked);
         SetTimeFormat();
 
         ttpKey.SetToolTip(btnExportVisible, "Export the records shown in the grid");
-        ttpKey.SetToolTip(btnExportAll, "Fit the column widths to their contents");
+        ttpKey.SetToolTip(btnFitColumns, "Fit the column widths to their contents");
         ttpKey.SetToolTip(btnImportAdif, "Add the callsigns of an ADIF log to the worked-before list");
         ttpKey.SetToolTip(btnAddSelectedDxccOverride, "Give the selected callsign the DXCC chosen in the DXCC filter");
         ttpKey.SetToolTip(btnCalcDistances, "Calculate distance and azimuth from your home grid");
         ttpKey.SetToolTip(btnAddCallsignB4, "Add the selected callsign to the worked-before list");
         foreach (ComboBoxEx combo in AllCombos)
             ttpKey.SetToolTip(combo, "Filter by " + combo.Text + "; the clear button removes the filter");
-        SetBalloonTooltips(enableBalloonTooltipsToolStripMenuItem2.Checked);
+        SetBalloonTooltips(enableBalloonTooltipsToolStripMenuItem.Checked);
         UpdateSessionChecks();
         _clock.Start();
         msStatusPosition.ClockEnabled = true;
@@ -248,8 +248,8 @@ public sealed partial class MainForm
         if (_regenerateColumns)
         {
             _regenerateColumns = false;
-            TableLayoutPanel1.DataSource = null;
-            TableLayoutPanel1.DataSource = DecodesBindingSource;
+            dgvDecodes.DataSource = null;
+            dgvDecodes.DataSource = DecodesBindingSource;
         }
         ApplyFilter();
         msStatusPosition.Status6 = _badLines == 0 ? _loaded.Count + " records loaded" : _loaded.Count + " records loaded, " + _badLines + " bad lines skipped";
@@ -286,7 +286,7 @@ public sealed partial class MainForm
             .Select(s => new DecodesDB.SourceFilter { Id = _dataLookup.InstId(s), Name = s }).ToList();
     }
 
-    private void BackgroundGroup2Fill()
+    private void BackgroundModeFill()
     {
         _modes = Snapshot().Select(r => r.Mode).Where(m => m.Length > 0).Distinct().OrderBy(m => m)
             .Select(m => new DecodesDB.ModeFilter { Name = m }).ToList();
@@ -309,18 +309,18 @@ public sealed partial class MainForm
     {
         List<DecodeRecord> records = Snapshot();
         Fill(cmbSrcSelection, _sources, _filter.Source.Name);
-        Fill(cmbGroup2Selection, _modes, _filter.Mode.Name);
+        Fill(cmbModeSelection, _modes, _filter.Mode.Name);
         Fill(cmbDxccSelection, _dxccs, _filter.Dxcc.Name);
-        Fill(cmbGroup1Selection, records.Select(r => r.Band).Where(b => b.Length > 0).Distinct()
+        Fill(cmbBandSelection, records.Select(r => r.Band).Where(b => b.Length > 0).Distinct()
             .OrderBy(b => Array.IndexOf(BandOrder, b)).Select(b => new DecodesDB.BandFilter { Name = b }), _filter.Band.Name);
         Fill(cmbCallsignSelection, Distinct(records.Select(r => r.Callsign)), _filter.Callsign);
         Fill(cmbCqZoneSelection, records.Select(r => r.CqZone).Where(z => z > 0).Distinct().OrderBy(z => z), _filter.CqZone == 0 ? null : _filter.CqZone.ToString());
-        Fill(cmbItuZoneSelection, Distinct(records.Select(r => r.Continent)), _filter.Continent);
-        Fill(cmbContinentSelection, records.Where(r => r.State.Length > 0).Select(r => r.State).Distinct().OrderBy(s => s)
+        Fill(cmbContinentSelection, Distinct(records.Select(r => r.Continent)), _filter.Continent);
+        Fill(cmbStateSelection, records.Where(r => r.State.Length > 0).Select(r => r.State).Distinct().OrderBy(s => s)
             .Select(s => new DecodesDB.StateFilter { Code = s, Name = _dataLookup.StateName(s) }), _filter.State.Code.Length == 0 ? null : _filter.State.ToString());
-        Fill(cmbUsStateSelection2, Distinct(records.Select(r => r.Grid)), _filter.Grid);
-        Fill(cmbUsStateSelection, Distinct(records.Select(r => r.Prefix)), _filter.Prefix);
-        Fill(cmbUsCountySelection, Distinct(records.Select(r => r.Cq)), _filter.Cq);
+        Fill(cmbGridSelection, Distinct(records.Select(r => r.Grid)), _filter.Grid);
+        Fill(cmbPrefixSelection, Distinct(records.Select(r => r.Prefix)), _filter.Prefix);
+        Fill(cmbCqSelection, Distinct(records.Select(r => r.Cq)), _filter.Cq);
         if (_populateAgain)
         {
             _populateAgain = false;
@@ -390,8 +390,8 @@ public sealed partial class MainForm
             SelectRow(index);
         else
         {
-            TableLayoutPanel1.ClearSelection();
-            TableLayoutPanel1.CurrentCell = null;
+            dgvDecodes.ClearSelection();
+            dgvDecodes.CurrentCell = null;
         }
         msStatusPosition.Status2 = SelectedRecord()?.Callsign ?? string.Empty;
         msStatusPosition.Status1 = _shown.Count + " of " + _db.Records.Count;
@@ -401,15 +401,15 @@ public sealed partial class MainForm
 
     private void SelectRow(int index)
     {
-        TableLayoutPanel1.ClearSelection();
-        DataGridViewColumn first = TableLayoutPanel1.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+        dgvDecodes.ClearSelection();
+        DataGridViewColumn first = dgvDecodes.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
         if (first != null)
-            TableLayoutPanel1.CurrentCell = TableLayoutPanel1.Rows[index].Cells[first.Index];
+            dgvDecodes.CurrentCell = dgvDecodes.Rows[index].Cells[first.Index];
     }
 
     private DecodeRecord SelectedRecord()
     {
-        DataGridViewCell cell = TableLayoutPanel1.CurrentCell;
+        DataGridViewCell cell = dgvDecodes.CurrentCell;
         return cell != null && cell.RowIndex >= 0 && cell.RowIndex < _shown.Count ? _shown[cell.RowIndex] : null;
     }
 
@@ -465,7 +465,7 @@ public sealed partial class MainForm
     /// View > Reset filters and a click on status pane 4: every filter and combo back to the
     /// defaults.
     /// </summary>
-    private void CmdHomeMenu_Click(object sender, EventArgs e)
+    private void ResetFilters_Click(object sender, EventArgs e)
     {
         foreach (ComboBoxEx combo in AllCombos)
             combo.ClearSelection();
@@ -512,7 +512,7 @@ public sealed partial class MainForm
 
     private void CmbBandSelection_SelectionChangeCommitted(object sender, EventArgs e)
     {
-        if (cmbGroup1Selection.SelectedItem is DecodesDB.BandFilter band)
+        if (cmbBandSelection.SelectedItem is DecodesDB.BandFilter band)
         {
             _filter.Band = new DecodesDB.BandFilter { Name = band.Name };
             ApplyFilter();
@@ -521,7 +521,7 @@ public sealed partial class MainForm
 
     private void CmbModeSelection_SelectionChangeCommitted(object sender, EventArgs e)
     {
-        if (cmbGroup2Selection.SelectedItem is DecodesDB.ModeFilter mode)
+        if (cmbModeSelection.SelectedItem is DecodesDB.ModeFilter mode)
         {
             _filter.Mode = new DecodesDB.ModeFilter { Name = mode.Name };
             ApplyFilter();
@@ -545,50 +545,50 @@ public sealed partial class MainForm
         }
     }
 
-    private void CmbUSStateSelection_SelectionCleared(object sender, EventArgs e)
+    private void CmbPrefixSelection_SelectionCleared(object sender, EventArgs e)
     {
         _filter.Prefix = string.Empty;
         ApplyFilter();
     }
 
-    private void CmbUSStateSelection_SelectionChangeCommitted(object sender, EventArgs e)
+    private void CmbPrefixSelection_SelectionChangeCommitted(object sender, EventArgs e)
     {
-        string prefix = cmbUsStateSelection.SelectedItem.ToString();
-        ClearOtherGroup3Selections(cmbUsStateSelection);
+        string prefix = cmbPrefixSelection.SelectedItem.ToString();
+        ClearOtherGroup3Selections(cmbPrefixSelection);
         _filter.Prefix = prefix;
         ApplyFilter();
     }
 
-    private void CmbContinentSelection_SelectionCleared(object sender, EventArgs e)
+    private void CmbStateSelection_SelectionCleared(object sender, EventArgs e)
     {
         _filter.State = new DecodesDB.StateFilter();
         ApplyFilter();
     }
 
-    private void CmbUSStateSelection2_SelectionCleared(object sender, EventArgs e)
+    private void CmbGridSelection_SelectionCleared(object sender, EventArgs e)
     {
         _filter.Grid = string.Empty;
         ApplyFilter();
     }
 
-    private void CmbUsCountySelection_SelectionCleared(object sender, EventArgs e)
+    private void CmbCqSelection_SelectionCleared(object sender, EventArgs e)
     {
         _filter.Cq = string.Empty;
         ApplyFilter();
     }
 
-    private void CmbUsCountySelection_SelectionChangeCommitted(object sender, EventArgs e)
+    private void CmbCqSelection_SelectionChangeCommitted(object sender, EventArgs e)
     {
-        string cq = cmbUsCountySelection.SelectedItem.ToString();
-        ClearOtherGroup3Selections(cmbUsCountySelection);
+        string cq = cmbCqSelection.SelectedItem.ToString();
+        ClearOtherGroup3Selections(cmbCqSelection);
         _filter.Cq = cq;
         ApplyFilter();
     }
 
-    private void FilterSelectedGroup1ToolStripMenuItem_Click(object sender, EventArgs e)
+    private void FilterSelectedBandToolStripMenuItem_Click(object sender, EventArgs e)
     {
         DecodeRecord record = RecordAt(dgvCallbackContextMenuStrip.Items[0].Tag as CellLocation);
-        if (record != null && SelectComboItem(cmbGroup1Selection, record.Band, false))
+        if (record != null && SelectComboItem(cmbBandSelection, record.Band, false))
         {
             _filter.Band = new DecodesDB.BandFilter { Name = record.Band };
             ApplyFilter();
@@ -610,7 +610,7 @@ public sealed partial class MainForm
     /// </summary>
     private void AddToList(List<string> list, List<string> other)
     {
-        DecodeRecord record = RecordAt(cghtContextMenuStrip.Items[0].Tag as CellLocation);
+        DecodeRecord record = RecordAt(callsignContextMenuStrip.Items[0].Tag as CellLocation);
         if (record == null || record.Callsign.Length == 0)
             return;
         if (!list.Contains(record.Callsign))
@@ -624,16 +624,16 @@ public sealed partial class MainForm
 
     #region Grid and columns
 
-    private void TableLayoutPanel1_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
+    private void DgvDecodes_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
     {
         if (e.ColumnIndex < 0)
             return;
-        string name = TableLayoutPanel1.Columns[e.ColumnIndex].Name;
+        string name = dgvDecodes.Columns[e.ColumnIndex].Name;
         ContextMenuStrip menu;
         if (e.RowIndex < 0)
             menu = dgvColumnHeaderContextMenuStrip;
         else if (name == "Callsign")
-            menu = cghtContextMenuStrip;
+            menu = callsignContextMenuStrip;
         else if (new[] { "Source", "Band", "Dxcc", "DxccId", "Continent", "State", "StateName" }.Contains(name))
             menu = dgvCallbackContextMenuStrip;
         else
@@ -646,40 +646,40 @@ public sealed partial class MainForm
     /// Mono raises no CellContextMenuStripNeeded: a right click over a cell or a column header asks
     /// the handler above for its menu and opens it at the mouse.
     /// </summary>
-    private void TableLayoutPanel1_MouseUp(object sender, MouseEventArgs e)
+    private void DgvDecodes_MouseUp(object sender, MouseEventArgs e)
     {
         if (e.Button != MouseButtons.Right)
             return;
-        DataGridView.HitTestInfo hit = TableLayoutPanel1.HitTest(e.X, e.Y);
+        DataGridView.HitTestInfo hit = dgvDecodes.HitTest(e.X, e.Y);
         if (hit.Type != DataGridViewHitTestType.Cell && hit.Type != DataGridViewHitTestType.ColumnHeader)
             return;
         var args = new DataGridViewCellContextMenuStripNeededEventArgs(hit.ColumnIndex, hit.RowIndex);
-        TableLayoutPanel1_CellContextMenuStripNeeded(TableLayoutPanel1, args);
-        args.ContextMenuStrip?.Show(TableLayoutPanel1, e.Location);
+        DgvDecodes_CellContextMenuStripNeeded(dgvDecodes, args);
+        args.ContextMenuStrip?.Show(dgvDecodes, e.Location);
     }
 
-    private void TableLayoutPanel1_CellClick(object sender, DataGridViewCellEventArgs e)
+    private void DgvDecodes_CellClick(object sender, DataGridViewCellEventArgs e)
     {
         if (e.RowIndex < 0 || e.ColumnIndex < 0 || !enableCallsignCallbackToolStripMenuItem.Checked)
             return;
-        if (TableLayoutPanel1.Columns[e.ColumnIndex].Name != "Callsign")
+        if (dgvDecodes.Columns[e.ColumnIndex].Name != "Callsign")
             return;
         SendCallsign(_shown[e.RowIndex].Callsign);
     }
 
-    private void TableLayoutPanel1_SelectionChanged(object sender, EventArgs e)
+    private void DgvDecodes_SelectionChanged(object sender, EventArgs e)
     {
         msStatusPosition.Status2 = SelectedRecord()?.Callsign ?? string.Empty;
         if (hiddenOtherColoursToolStripMenuItem.Checked || invertedHiddenOtherColoursToolStripMenuItem.Checked)
-            TableLayoutPanel1.Invalidate();
+            dgvDecodes.Invalidate();
     }
 
-    private void TableLayoutPanel1_DataSourceChanged(object sender, EventArgs e)
+    private void DgvDecodes_DataSourceChanged(object sender, EventArgs e)
     {
         msStatusPosition.Status1 = _shown.Count + " of " + _db.Records.Count;
     }
 
-    private void TableLayoutPanel1_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+    private void DgvDecodes_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
     {
         msStatusPosition.Status1 = _shown.Count + " of " + _db.Records.Count;
         SetTimeFormat();
@@ -690,12 +690,12 @@ public sealed partial class MainForm
     /// </summary>
     private void SetTimeFormat()
     {
-        DataGridViewColumn time = TableLayoutPanel1.Columns["Time"];
+        DataGridViewColumn time = dgvDecodes.Columns["Time"];
         if (time != null)
             time.DefaultCellStyle.Format = displaySecondsColumnsToolStripMenuItem.Checked ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd HH:mm";
     }
 
-    private void TableLayoutPanel1_ColumnAdded(object sender, DataGridViewColumnEventArgs e)
+    private void DgvDecodes_ColumnAdded(object sender, DataGridViewColumnEventArgs e)
     {
         ColumnLayout saved = Config.Settings.Columns.Find(c => c.Name == e.Column.Name);
         if (saved == null)
@@ -717,21 +717,21 @@ public sealed partial class MainForm
     private void RestoreColumnOrder()
     {
         _restoringLayout = true;
-        int end = TableLayoutPanel1.Columns.Count - (EnvironmentLib.IsMonoUnix() ? 0 : 1);
-        foreach (DataGridViewColumn column in TableLayoutPanel1.Columns.Cast<DataGridViewColumn>()
+        int end = dgvDecodes.Columns.Count - (EnvironmentLib.IsMonoUnix() ? 0 : 1);
+        foreach (DataGridViewColumn column in dgvDecodes.Columns.Cast<DataGridViewColumn>()
             .OrderBy(c => Config.Settings.Columns.Find(saved => saved.Name == c.Name)?.DisplayIndex ?? int.MaxValue)
             .ThenBy(c => c.Index).ToList())
             column.DisplayIndex = end;
         _restoringLayout = false;
     }
 
-    private void TableLayoutPanel1_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
+    private void DgvDecodes_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
     {
         if (autoCommitColumnChangesToolStripMenuItem.Checked && !_restoringLayout)
             SaveColumnLayout();
     }
 
-    private void TableLayoutPanel1_ColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
+    private void DgvDecodes_ColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
     {
         if (autoCommitColumnChangesToolStripMenuItem.Checked && !_restoringLayout)
             SaveColumnLayout();
@@ -743,7 +743,7 @@ public sealed partial class MainForm
     /// </summary>
     private void SaveColumnLayout()
     {
-        Config.Settings.Columns = TableLayoutPanel1.Columns.Cast<DataGridViewColumn>()
+        Config.Settings.Columns = dgvDecodes.Columns.Cast<DataGridViewColumn>()
             .OrderBy(c => c.DisplayIndex).ThenBy(c => c.Index)
             .Select((c, place) => new ColumnLayout { Name = c.Name, DisplayIndex = place, Width = c.Width, Visible = c.Visible })
             .ToList();
@@ -764,7 +764,7 @@ public sealed partial class MainForm
     /// </summary>
     private void RefreshColumnLayout(int minWidth)
     {
-        foreach (DataGridViewColumn column in TableLayoutPanel1.Columns)
+        foreach (DataGridViewColumn column in dgvDecodes.Columns)
             if (column.Width < minWidth)
                 column.Width = minWidth;
         SaveColumnLayout();
@@ -781,20 +781,20 @@ public sealed partial class MainForm
 
     private void ShowAllColumnsToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        foreach (DataGridViewColumn column in TableLayoutPanel1.Columns)
+        foreach (DataGridViewColumn column in dgvDecodes.Columns)
             column.Visible = true;
     }
 
     private void HideAllColumns()
     {
-        TableLayoutPanel1.CurrentCell = null;
-        foreach (DataGridViewColumn column in TableLayoutPanel1.Columns)
+        dgvDecodes.CurrentCell = null;
+        foreach (DataGridViewColumn column in dgvDecodes.Columns)
             column.Visible = false;
     }
 
     private void ShowEssentialColumns()
     {
-        DataGridViewColumn[] columns = TableLayoutPanel1.Columns.Cast<DataGridViewColumn>().ToArray();
+        DataGridViewColumn[] columns = dgvDecodes.Columns.Cast<DataGridViewColumn>().ToArray();
         foreach (DataGridViewColumn column in columns.Where(c => EssentialColumns.Contains(c.Name)))
             column.Visible = true;
         foreach (DataGridViewColumn column in columns.Where(c => !EssentialColumns.Contains(c.Name)))
@@ -803,7 +803,7 @@ public sealed partial class MainForm
 
     private void AutoAdjustColumnWidthsToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        AutoSizeColumns(TableLayoutPanel1, true);
+        AutoSizeColumns(dgvDecodes, true);
     }
 
     /// <summary>
@@ -811,9 +811,9 @@ public sealed partial class MainForm
     /// </summary>
     private void DeleteHiddenToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        foreach (DataGridViewColumn column in TableLayoutPanel1.Columns.Cast<DataGridViewColumn>().Where(c => !c.Visible).ToList())
+        foreach (DataGridViewColumn column in dgvDecodes.Columns.Cast<DataGridViewColumn>().Where(c => !c.Visible).ToList())
         {
-            TableLayoutPanel1.Columns.Remove(column);
+            dgvDecodes.Columns.Remove(column);
             _regenerateColumns = true;
         }
     }
@@ -823,8 +823,8 @@ public sealed partial class MainForm
     /// </summary>
     private void ClearCallsignsInSelectedColumn()
     {
-        DataGridViewCell cell = TableLayoutPanel1.CurrentCell;
-        if (cell == null || TableLayoutPanel1.Columns[cell.ColumnIndex].Name != "Callsign")
+        DataGridViewCell cell = dgvDecodes.CurrentCell;
+        if (cell == null || dgvDecodes.Columns[cell.ColumnIndex].Name != "Callsign")
         {
             msStatusPosition.Status6 = "Select a Callsign cell first";
             return;
@@ -838,13 +838,13 @@ public sealed partial class MainForm
     {
         if (!(dgvColumnHeaderContextMenuStrip.Items[0].Tag is CellLocation location))
             return;
-        DataGridViewColumn column = TableLayoutPanel1.Columns[location.Name];
+        DataGridViewColumn column = dgvDecodes.Columns[location.Name];
         if (column == null)
             return;
         string[] order = TypeDescriptor.GetProperties(typeof(DecodeRecord)).Cast<PropertyDescriptor>()
             .Where(p => p.IsBrowsable).Select(p => p.Name).ToArray();
-        column.DisplayIndex = Math.Min(Math.Max(Array.IndexOf(order, column.Name), 0), TableLayoutPanel1.Columns.Count - 1);
-        TableLayoutPanel1.Invalidate();
+        column.DisplayIndex = Math.Min(Math.Max(Array.IndexOf(order, column.Name), 0), dgvDecodes.Columns.Count - 1);
+        dgvDecodes.Invalidate();
     }
 
     #endregion
@@ -885,10 +885,10 @@ public sealed partial class MainForm
         SaveMenuSetting(bXSetupToolStripMenuItem.Checked, "BXSetup");
     }
 
-    private void Swl3StatusBarToolStripMenuItem_Click(object sender, EventArgs e)
+    private void StatusBarToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        swl3StatusBarToolStripMenuItem.Checked = !swl3StatusBarToolStripMenuItem.Checked;
-        SaveMenuSetting(swl3StatusBarToolStripMenuItem.Checked, "StatusBar");
+        statusBarToolStripMenuItem.Checked = !statusBarToolStripMenuItem.Checked;
+        SaveMenuSetting(statusBarToolStripMenuItem.Checked, "StatusBar");
     }
 
     /// <summary>
@@ -897,13 +897,13 @@ public sealed partial class MainForm
     private void SetAlignedColumns(bool aligned)
     {
         Config.SetCheck("DisplayAsAlignedColumns", aligned);
-        foreach (DataGridViewColumn column in TableLayoutPanel1.Columns)
+        foreach (DataGridViewColumn column in dgvDecodes.Columns)
         {
             bool number = column.ValueType != null && column.ValueType != typeof(string) && column.ValueType.IsPrimitive;
             column.DefaultCellStyle.Alignment = !aligned ? DataGridViewContentAlignment.MiddleCenter
                 : number ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
         }
-        TableLayoutPanel1.Invalidate();
+        dgvDecodes.Invalidate();
     }
 
     private void SetBalloonTooltips(bool on)
@@ -912,12 +912,12 @@ public sealed partial class MainForm
         ttpKey.Active = on;
     }
 
-    private void UjoinedColourToolStripMenuItem0_Click(object sender, EventArgs e)
+    private void UnjoinedColourToolStripMenuItem_Click(object sender, EventArgs e)
     {
         PickSessionColour(SessionState.Unjoined);
     }
 
-    private void TempClearColourToolStripMenuItem0_Click(object sender, EventArgs e)
+    private void TempClearColourToolStripMenuItem_Click(object sender, EventArgs e)
     {
         PickSessionColour(SessionState.TempCleared);
     }
@@ -958,7 +958,7 @@ public sealed partial class MainForm
             case SessionState.TempCleared: settings.TempClearColour = html; break;
             case SessionState.Hidden: settings.HiddenColour = html; break;
         }
-        TableLayoutPanel1.Invalidate();
+        dgvDecodes.Invalidate();
     }
 
     /// <summary>
@@ -986,19 +986,19 @@ public sealed partial class MainForm
             if (item.Key == sender)
                 Config.Settings.SwlMode = item.Value;
         }
-        TableLayoutPanel1.Invalidate();
+        dgvDecodes.Invalidate();
     }
 
     /// <summary>
     /// Colours a cell by the session state of its row as the SWL mode says (Joined rows keep the
     /// default colours), strikes out worked-before callsigns and circles out alerted callsigns.
     /// </summary>
-    private void TableLayoutPanel1_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+    private void DgvDecodes_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
     {
         if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.RowIndex >= _shown.Count)
             return;
         DecodeRecord record = _shown[e.RowIndex];
-        bool callsignCell = TableLayoutPanel1.Columns[e.ColumnIndex].Name == "Callsign";
+        bool callsignCell = dgvDecodes.Columns[e.ColumnIndex].Name == "Callsign";
         Color? colour = SessionColour(record.SessionAt(_filter.TempClearTimeStamp));
         if (colour.HasValue)
         {
@@ -1065,7 +1065,7 @@ public sealed partial class MainForm
     {
         if (location == null || location.RowIndex < 0)
             return;
-        string text = TableLayoutPanel1.Rows[location.RowIndex].Cells[location.ColumnIndex].FormattedValue?.ToString();
+        string text = dgvDecodes.Rows[location.RowIndex].Cells[location.ColumnIndex].FormattedValue?.ToString();
         if (!string.IsNullOrEmpty(text))
             Clipboard.SetText(text);
     }
@@ -1074,7 +1074,7 @@ public sealed partial class MainForm
     {
         if (!(dgvContextMenuStrip.Items[0].Tag is CellLocation location) || location.RowIndex < 0)
             return;
-        DataGridViewRow row = TableLayoutPanel1.Rows[location.RowIndex];
+        DataGridViewRow row = dgvDecodes.Rows[location.RowIndex];
         IEnumerable<string> cells = row.Cells.Cast<DataGridViewCell>()
             .Where(c => c.OwningColumn.Visible).OrderBy(c => c.OwningColumn.DisplayIndex)
             .Select(c => c.FormattedValue?.ToString() ?? string.Empty);
@@ -1092,7 +1092,7 @@ public sealed partial class MainForm
         ExportRecords(_db.Records.ToList(), "all");
     }
 
-    private void EXVisible_Click(object sender, EventArgs e)
+    private void ExportFilteredToolStripMenuItem_Click(object sender, EventArgs e)
     {
         ExportRecords(_shown.ToList(), "filtered");
     }
@@ -1434,7 +1434,7 @@ public sealed partial class MainForm
                     break;
                 case "DisplaySecondsColumns":
                     SetTimeFormat();
-                    TableLayoutPanel1.Invalidate();
+                    dgvDecodes.Invalidate();
                     break;
                 case "ShowLastCallingSpots":
                 case "BXSetup":
@@ -1448,7 +1448,7 @@ public sealed partial class MainForm
                     msStatusPosition.Visible = message.Value;
                     break;
                 default:
-                    TableLayoutPanel1.Invalidate();
+                    dgvDecodes.Invalidate();
                     break;
             }
         });
@@ -1521,7 +1521,7 @@ public sealed partial class MainForm
     private void UploadToExternalValueProgramToolStripMenuItem_Click(object sender, EventArgs e)
     {
         if (dgvCallbackContextMenuStrip.Items[0].Tag is CellLocation location && location.RowIndex >= 0)
-            SendCallsign(TableLayoutPanel1.Rows[location.RowIndex].Cells[location.ColumnIndex].FormattedValue?.ToString().Trim());
+            SendCallsign(dgvDecodes.Rows[location.RowIndex].Cells[location.ColumnIndex].FormattedValue?.ToString().Trim());
     }
 
     #endregion
