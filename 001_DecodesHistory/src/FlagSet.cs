@@ -16,72 +16,72 @@ public sealed class FlagSet
 
     }
 
-    public bool GetFlagOne()
+    public bool GetHasHoles()
     {
         return HasHolesChkBox;
     }
 
-    public void SetFlagOne(bool value)
+    public void SetHasHoles(bool value)
     {
         HasHolesChkBox = value;
     }
 
-    public bool GetFlagTwo()
+    public bool GetHasFaults()
     {
         return HasFaultsChkBox;
     }
 
-    public void SetFlagTwo(bool value)
+    public void SetHasFaults(bool value)
     {
         HasFaultsChkBox = value;
     }
 
-    public bool GetFlagThree()
+    public bool GetHasSuspicious()
     {
         return HasSuspiciousChkBox;
     }
 
-    public void SetFlagThree(bool value)
+    public void SetHasSuspicious(bool value)
     {
         HasSuspiciousChkBox = value;
     }
 
-    public bool GetFlagFour()
+    public bool GetHasMissingBaseWeir()
     {
         return HasMissingBaseWeirChkBox;
     }
 
-    public void SetFlagFour(bool value)
+    public void SetHasMissingBaseWeir(bool value)
     {
         HasMissingBaseWeirChkBox = value;
     }
 
-    public bool GetFlagFive()
+    public bool GetHasMissingFrequency()
     {
         return HasMissingFrequencyChkBox;
     }
 
-    public void SetFlagFive(bool value)
+    public void SetHasMissingFrequency(bool value)
     {
         HasMissingFrequencyChkBox = value;
     }
 
-    public bool GetFlagSix()
+    public bool GetHasMissingMinWeir()
     {
         return HasMissingMinWeirChkBox;
     }
 
-    public void SetFlagSix(bool value)
+    public void SetHasMissingMinWeir(bool value)
     {
         HasMissingMinWeirChkBox = value;
     }
 
-    public bool GetFlagSeven()
+    public bool GetHasMissingSiteBase()
     {
         return HasMissingSiteBaseChkBox;
     }
 
-    public void SetFlagSeven(bool value)
+    public void SetHasMissingSiteBase(bool value)
     {
         HasMissingSiteBaseChkBox = value;
     }
@@ -93,33 +93,33 @@ public sealed class FlagSet
     {
         // With no flag set the result stays an empty string.
         string description = string.Empty;
-        if (GetFlagOne())
+        if (GetHasHoles())
         {
             description += StringEncoder.fc(455817938);
         }
-        if (GetFlagTwo())
+        if (GetHasFaults())
         {
             description += StringEncoder.fc(455817944);
         }
-        if (GetFlagThree())
+        if (GetHasSuspicious())
         {
             description += StringEncoder.fc(455817894);
         }
-        if (GetFlagFour())
+        if (GetHasMissingBaseWeir())
         {
             description += StringEncoder.fc(455817900);
         }
-        // Flag six is appended before flag five, so the text lists them in that order, not by flag
-        // number.
-        if (GetFlagSix())
+        // Missing min weir is appended before missing frequency, so the text lists them in that
+        // order, not in the order of the fields.
+        if (GetHasMissingMinWeir())
         {
             description += StringEncoder.fc(455817914);
         }
-        if (GetFlagFive())
+        if (GetHasMissingFrequency())
         {
             description += StringEncoder.fc(455817856);
         }
-        if (GetFlagSeven())
+        if (GetHasMissingSiteBase())
         {
             description += StringEncoder.fc(455817870);
         }
