@@ -188,49 +188,49 @@ namespace GALNONIX.TestDataLib
             int _alertLookupResult;
             AlertType _alertTypeOut = 0;
 
-            int dxccIndex = 0;
+            int continentId = 0;
 
-            int dxccWorkingRandom = 0;
-            // The default DXCC is used when the random branch below picks a purely random DXCC
-            // working value; in that case the continent index is fixed at 5.
-            int dxccWorkingHam = 291;
+            int stateNumber = 0;
+            // The default DXCC is used when the random branch below picks a random US state
+            // number; in that case the continent ID is fixed at 5.
+            int dxccId = 291;
 
             //
             // Work out a sensible mapping between DXCC and continent: 
             //
             if (RandomLib.RandomBool(50))
             {
-                dxccWorkingRandom = RandomLib.RandomInt(1, 51);
-                dxccIndex = 5;
+                stateNumber = RandomLib.RandomInt(1, 51);
+                continentId = 5;
             }
             else
             {
-                // Picks a real DXCC ID from the helper's list, with a random continent index from
-                // 1 to 7.
-                dxccWorkingHam = DxccHelper.IdList[RandomLib.RandomInt(0, DxccHelper.Count)];
+                // Picks a real DXCC ID from the helper's list, with a random continent ID from 1
+                // to 7.
+                dxccId = DxccHelper.IdList[RandomLib.RandomInt(0, DxccHelper.Count)];
 
-                dxccIndex = RandomLib.RandomInt(1, 8);
+                continentId = RandomLib.RandomInt(1, 8);
 
 
                 // DXCC 6 is always continent ID #5:
-                if (dxccWorkingHam == 6)
+                if (dxccId == 6)
                 {
-                    dxccWorkingRandom = 1;
-                    dxccIndex = 5;
+                    stateNumber = 1;
+                    continentId = 5;
                 }
 
                 // DXCC 110 is always continent ID #6:
-                if (dxccWorkingHam == 110)
+                if (dxccId == 110)
                 {
-                    dxccWorkingRandom = 11;
-                    dxccIndex = 6;
+                    stateNumber = 11;
+                    continentId = 6;
                 }
             }
 
             //
             // Test alert class
             //
-            var t = GetTestAlerts(dxccWorkingRandom);
+            var t = GetTestAlerts(stateNumber);
 
             //
             // These alerts are not returned by JTAlert API
@@ -294,11 +294,10 @@ namespace GALNONIX.TestDataLib
             // The frequency is derived from the decode band, not from the start band chosen above.
             var _qrgString = Qrg(_bandIDOut);
 
-            // _snr is reused here to hold the audio offset, so the SNR must already be captured in
-            // _snrOutString before this line. Example: a draw of 37 gives an offset of 370 Hz.
-            _snr = 10 * RandomLib.RandomInt(10, 400); // between 100 and 4000 Hz
+            // The audio offset in whole tens of Hz. Example: a draw of 37 gives an offset of 370 Hz.
+            var _offset = 10 * RandomLib.RandomInt(10, 400); // between 100 and 4000 Hz
 
-            var _OffsetOut = _snr.ToString();
+            var _offsetOut = _offset.ToString();
 
             // The time offset runs from -3.0 to 2.9 seconds in 0.1 steps, formatted with a period
             // whatever the machine culture.
@@ -335,13 +334,13 @@ namespace GALNONIX.TestDataLib
             // Version 3 stores the continent ID in this column,
             // otherwise the continent code
             //
-            var _contID = isJTAlertV3 ? dxccIndex.ToString() : ContHelper.Code(dxccIndex);
+            var _contID = isJTAlertV3 ? continentId.ToString() : ContHelper.Code(continentId);
 
             // Field order is the decode history column layout, and every value is wrapped in
             // double quotes. The thirteenth column is always "0", and the SNR sits in the
             // eighteenth. Reordering any interpolation shifts every later column for whatever
             // parses these records.
-            return $@"""{instance}"",""{_xcabVotesString}"",""{(int)_alertTypeOut}"",""{_alertLookupResult}"",""{_cqToken}"",""{_call}"",""{_epochSecondsNow}"",""{_modeIDOut}"",""{_bandIDOut}"",""{dxccWorkingHam}"",""{_contID}"",""{dxccWorkingRandom}"",""0"",""{_grid}"",""{_msgPrefix}"",""{_countryPrefixLen}"",""{_dxccPrefixLen}"",""{_snrOutString}"",""{_dt}"",""{_OffsetOut}"",""{_qrgString}"",""{_distance}"",""{_azimuth}"",""{_exchange}"",""{_exchangeB58Encoded}"",""{_logsubmittedTo}"",""{_dxccFlagAsPNGIndex}"",""{_epochSeconds}"",""{_startModeID}"",""{_startBandID}""";
+            return $@"""{instance}"",""{_xcabVotesString}"",""{(int)_alertTypeOut}"",""{_alertLookupResult}"",""{_cqToken}"",""{_call}"",""{_epochSecondsNow}"",""{_modeIDOut}"",""{_bandIDOut}"",""{dxccId}"",""{_contID}"",""{stateNumber}"",""0"",""{_grid}"",""{_msgPrefix}"",""{_countryPrefixLen}"",""{_dxccPrefixLen}"",""{_snrOutString}"",""{_dt}"",""{_offsetOut}"",""{_qrgString}"",""{_distance}"",""{_azimuth}"",""{_exchange}"",""{_exchangeB58Encoded}"",""{_logsubmittedTo}"",""{_dxccFlagAsPNGIndex}"",""{_epochSeconds}"",""{_startModeID}"",""{_startBandID}""";
         }
 
         /// <summary>
@@ -467,7 +466,7 @@ namespace GALNONIX.TestDataLib
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private static int GetDxccCodeFromEnum(string value)
+        private static int GetContinentCodeFromEnum(string value)
         {
             // Maps continent enum names to integer codes 2 to 8; any other name gives 0.
             switch (value)
@@ -502,9 +501,9 @@ namespace GALNONIX.TestDataLib
         /// Automatically builds a test object for alerts
         /// to be generated
         /// </summary>
-        /// <param name="continent"></param>
+        /// <param name="state"></param>
         /// <returns></returns>
-        private static TestAlerts GetTestAlerts(int continent)
+        private static TestAlerts GetTestAlerts(int state)
         {
             // Each flag is drawn independently, so any combination, including none or all, can
             // occur.
@@ -521,7 +520,7 @@ namespace GALNONIX.TestDataLib
                 MthonDxcc = RandomLib.RandomBool(15),
                 B4 = RandomLib.RandomBool(35),
                 CQ = RandomLib.RandomBool(50),
-                State = continent != 0 && RandomLib.RandomBool(35)
+                State = state != 0 && RandomLib.RandomBool(35)
             };
         }
     }
