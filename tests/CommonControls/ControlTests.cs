@@ -206,9 +206,9 @@ namespace Tests.CommonControls
             box.CheckStateChanged += (s, e) => raised++;
             box.CheckState = CheckState.Checked;
             Assert.Equal(1, raised);
-            Ui.Click(Ui.Field<Control>(box, "HAAn"));
+            Ui.Click(Ui.Field<Control>(box, "CaptionLabel"));
             Assert.Equal(CheckState.Indeterminate, box.CheckState);
-            Ui.Click(Ui.Field<Control>(box, "HAAn"));
+            Ui.Click(Ui.Field<Control>(box, "CaptionLabel"));
             Assert.Equal(CheckState.Unchecked, box.CheckState);
         }
 

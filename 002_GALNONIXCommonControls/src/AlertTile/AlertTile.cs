@@ -1258,13 +1258,13 @@ namespace GALNONIX.CommonControls.AlertTile
 				base.SetBoundsCore(x, y, width, height, specified);
 		}
 
-		private void _AlertTile_DoubleClick(object sender, EventArgs e)
+		private void AlertTile_DoubleClick(object sender, EventArgs e)
 		{
 			if (OnTileDoubleClick != null)
 				OnTileDoubleClick(this);
 		}
 
-		private void ctrAlertTile_MouseClick(object sender, MouseEventArgs e)
+		private void AlertTile_MouseClick(object sender, MouseEventArgs e)
 		{
 			if (OnTileClick != null)
 				OnTileClick(this);
@@ -2288,7 +2288,7 @@ namespace GALNONIX.CommonControls.AlertTile
 				return;
 
 			var myColor = MatchColors ? TextCallsign.ForeColor : FlagB4.Color;
-			FagPaint(myColor, FlagB4.GPath, e);
+			FlagPaint(myColor, FlagB4.GPath, e);
 		}
 
 		private void FlagCq_Paint(PaintEventArgs e)
@@ -2297,7 +2297,7 @@ namespace GALNONIX.CommonControls.AlertTile
 				return;
 
 			var myColor = MatchColors ? TextCallsign.ForeColor : FlagCq.Color;
-			FagPaint(myColor, FlagCq.GPath, e);
+			FlagPaint(myColor, FlagCq.GPath, e);
 		}
 
 		private void FlagEqsl_Paint(PaintEventArgs e)
@@ -2306,7 +2306,7 @@ namespace GALNONIX.CommonControls.AlertTile
 				return;
 
 			var myColor = MatchColors ? TextCallsign.ForeColor : FlagEqsl.Color;
-			FagPaint(myColor, FlagEqsl.GPath, e);
+			FlagPaint(myColor, FlagEqsl.GPath, e);
 		}
 
 		private void FlagLotw_Paint(PaintEventArgs e)
@@ -2315,7 +2315,7 @@ namespace GALNONIX.CommonControls.AlertTile
 				return;
 
 			var myColor = MatchColors ? TextCallsign.ForeColor : FlagLotw.Color;
-			FagPaint(myColor, FlagLotw.GPath, e);
+			FlagPaint(myColor, FlagLotw.GPath, e);
 		}
 
 		/// <summary>
@@ -2324,7 +2324,7 @@ namespace GALNONIX.CommonControls.AlertTile
 		/// DrawText draws. The brush is created per call and disposed here; the path belongs to the
 		/// flag's props and is left alone.
 		/// </summary>
-		private void FagPaint(Color backColor, GraphicsPath gPath, PaintEventArgs e)
+		private void FlagPaint(Color backColor, GraphicsPath gPath, PaintEventArgs e)
 		{
 			e.Graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
 			e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
@@ -2339,7 +2339,7 @@ namespace GALNONIX.CommonControls.AlertTile
 				return;
 
 			var myColor = MatchColors ? TextCallsign.ForeColor : FlagTxtMsg.Color;
-			FagPaint(myColor, FlagTxtMsg.GPath, e);
+			FlagPaint(myColor, FlagTxtMsg.GPath, e);
 		}
 
 		private void Level_Paint(PaintEventArgs e)
@@ -3153,7 +3153,7 @@ namespace GALNONIX.CommonControls.AlertTile
 		/// inverted colours, and the next tick paints the saved ones. Each assignment raises that
 		/// element's change event, which triggers the repaint.
 		/// </summary>
-		private void _Flash_Tick(object sender, EventArgs e)
+		private void Flash_Tick(object sender, EventArgs e)
 		{
 			Color myCallsignBack, myCallsignFore;
 
@@ -3263,7 +3263,7 @@ namespace GALNONIX.CommonControls.AlertTile
 			// tmrTileFlash
 			// 
 			this.tmrTileFlash.Interval = 750;
-			this.tmrTileFlash.Tick += new System.EventHandler(this._Flash_Tick);
+			this.tmrTileFlash.Tick += new System.EventHandler(this.Flash_Tick);
 			// 
 			// ctxAlertTile
 			// 
@@ -3278,8 +3278,8 @@ namespace GALNONIX.CommonControls.AlertTile
 			this.Name = "AlertTile";
 			this.Size = new System.Drawing.Size(149, 43);
 			this.Paint += new System.Windows.Forms.PaintEventHandler(this.AlertTile_Paint);
-			this.DoubleClick += new System.EventHandler(this._AlertTile_DoubleClick);
-			this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ctrAlertTile_MouseClick);
+			this.DoubleClick += new System.EventHandler(this.AlertTile_DoubleClick);
+			this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.AlertTile_MouseClick);
 			this.MouseEnter += new System.EventHandler(this.AlertTile_MouseEnter);
 			this.MouseLeave += new System.EventHandler(this.AlertTile_MouseLeave);
 			this.Resize += new System.EventHandler(this.AlertTile_Resize);

@@ -94,10 +94,10 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 		[Bindable(true)]
 		public override string Text {
 			get {
-				return this.tbLabelBox.Text;
+				return this.textLabel.Text;
 			}
 			set {
-				this.tbLabelBox.Text = value;
+				this.textLabel.Text = value;
 				this.SetAlignment();
 			}
 		}
@@ -349,16 +349,16 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 		private void ComputeComboBoxWidth() {
 			// The caption is measured in bold, so the control stays wide enough when the caption
 			// switches to the bold selected style.
-			FontStyle originalStyle = this.tbLabelBox.Font.Style;
+			FontStyle originalStyle = this.textLabel.Font.Style;
 
 			this.SuspendLayout();
 
 			// start with the same font style as the label;
 			// this makes the computation more accurate
-			this.tbLabelBox.Font = new Font(this.tbLabelBox.Font, FontStyle.Bold);
+			this.textLabel.Font = new Font(this.textLabel.Font, FontStyle.Bold);
 
-			int labelWidth = TextRenderer.MeasureText(this.tbLabelBox.Text,
-				this.tbLabelBox.Font).Width;
+			int labelWidth = TextRenderer.MeasureText(this.textLabel.Text,
+				this.textLabel.Font).Width;
 
 			// make comboBox automatically fit the chars
 			this.cbBox.Left = 0;
@@ -372,7 +372,7 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 			this.btClear.Left = this.cbBox.Left + this.cbBox.Width;
 
 			// place the label
-			this.tbLabelBox.Left = this.btClear.Left + this.btClear.Width + 2;
+			this.textLabel.Left = this.btClear.Left + this.btClear.Width + 2;
 
 			// the compute the width and height of the control
 			int width = this.cbBox.Width + this.btClear.Width + labelWidth + 8;
@@ -386,7 +386,7 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 			this.Size = new Size(width, height);
 
 			// restore original font
-			this.tbLabelBox.Font = new Font(this.Font, originalStyle);
+			this.textLabel.Font = new Font(this.Font, originalStyle);
 
 			this.ResumeLayout();
 		}
@@ -419,7 +419,7 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 			this.btClear.Top = 0;
 
 			// align the label up with the button
-			this.tbLabelBox.Top = (this.btClear.Height - this.tbLabelBox.Height) / 2;
+			this.textLabel.Top = (this.btClear.Height - this.textLabel.Height) / 2;
 
 			// Button and label sizes must be set before this, because the width calculation reads
 			// them.
@@ -431,8 +431,8 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 		/// </summary>
 		private void RestoreNormalState() {
 			// Each call creates a new Font, and the previous one is not disposed here.
-			this.tbLabelBox.Font = new Font(this.tbLabelBox.Font, FontStyle.Regular);
-			this.tbLabelBox.ForeColor = SystemColors.ControlText;
+			this.textLabel.Font = new Font(this.textLabel.Font, FontStyle.Regular);
+			this.textLabel.ForeColor = SystemColors.ControlText;
 		}
 
 		/// <summary>
@@ -440,8 +440,8 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 		/// of the label text.
 		/// </summary>
 		private void RestoreSpecialState() {
-			this.tbLabelBox.Font = new Font(this.tbLabelBox.Font, FontStyle.Bold);
-			this.tbLabelBox.ForeColor = Color.Blue;
+			this.textLabel.Font = new Font(this.textLabel.Font, FontStyle.Bold);
+			this.textLabel.ForeColor = Color.Blue;
 		}
 
 		/// <summary>
@@ -481,7 +481,7 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 		[SuppressMessage("Microsoft.Design", "CA1052:StaticHolderTypesShouldBeSealed")]
 		private void InitializeComponent() {
 			this.cbBox = new ComboBox();
-			this.tbLabelBox = new Label();
+			this.textLabel = new Label();
 			this.btClear = new NoFocusCueButton.NoFocusCueButton();
 			this.SuspendLayout();
 			//
@@ -498,16 +498,16 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 			//
 			// textLabel
 			//
-			this.tbLabelBox.AutoSize = true;
-			this.tbLabelBox.BackColor = System.Drawing.SystemColors.Control;
-			this.tbLabelBox.Location = new System.Drawing.Point(121, 3);
-			this.tbLabelBox.Margin = new System.Windows.Forms.Padding(0);
-			this.tbLabelBox.Name = "tbLabelBox";
-			this.tbLabelBox.Size = new System.Drawing.Size(51, 25);
-			this.tbLabelBox.TabIndex = 51;
-			this.tbLabelBox.Text = " ";
-			this.tbLabelBox.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
-			this.tbLabelBox.Click += new System.EventHandler(this.TextLabel_Click);
+			this.textLabel.AutoSize = true;
+			this.textLabel.BackColor = System.Drawing.SystemColors.Control;
+			this.textLabel.Location = new System.Drawing.Point(121, 3);
+			this.textLabel.Margin = new System.Windows.Forms.Padding(0);
+			this.textLabel.Name = "textLabel";
+			this.textLabel.Size = new System.Drawing.Size(51, 25);
+			this.textLabel.TabIndex = 51;
+			this.textLabel.Text = " ";
+			this.textLabel.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+			this.textLabel.Click += new System.EventHandler(this.TextLabel_Click);
 			//
 			// btClear
 			//
@@ -525,7 +525,7 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 			//
 			this.AutoScaleDimensions = new System.Drawing.SizeF(11F, 24F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.Controls.Add(this.tbLabelBox);
+			this.Controls.Add(this.textLabel);
 			this.Controls.Add(this.cbBox);
 			this.Controls.Add(this.btClear);
 			this.Name = "ComboBoxEx";
@@ -550,7 +550,7 @@ namespace GALNONIX.CommonControls.ComboBoxEx {
 		/// The label for the combobox.
 		/// </value>
 		[SuppressMessage("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
-		private Label tbLabelBox;
+		private Label textLabel;
 
 		/// <summary>
 		/// Gets or sets the <see cref="ComboBox"/>.

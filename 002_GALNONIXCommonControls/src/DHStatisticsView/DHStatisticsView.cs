@@ -26,7 +26,7 @@ namespace GALNONIX.CommonControls.DHStatisticsView
 
             // Inserts the ten fixed rows. Every later access uses a hard-coded row index (0 to 9),
             // so the order of these inserts must not change.
-            InitializeIInterface();
+            InitializeRows();
         }
 
         #endregion Constructor(s)
@@ -146,7 +146,7 @@ namespace GALNONIX.CommonControls.DHStatisticsView
         /// Each row index here is used again in the Data setter and in the Show…Row setters.
         /// Inserting, removing or reordering rows means updating all three places.
         /// </summary>
-        private void InitializeIInterface()
+        private void InitializeRows()
         {
             mvDataGridView.Rows.Insert(0, "Data", "");
             mvDataGridView.Rows.Insert(1, "Period", string.Empty);
@@ -455,7 +455,7 @@ namespace GALNONIX.CommonControls.DHStatisticsView
         private bool mvShowStatesRow = true;
         /// <summary>
         /// All rows start visible and the panel starts expanded, which matches the state of the
-        /// grid after InitializeIInterface.
+        /// grid after InitializeRows.
         /// </summary>
         private bool mvExpanded = true;
 

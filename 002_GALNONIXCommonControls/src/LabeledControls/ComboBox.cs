@@ -12,8 +12,8 @@ namespace GALNONIX.CommonControls.LabeledControls
         #region Protected Functions
         protected override void Dispose(bool disposing)
         {
-            // Only designer-owned components are disposed here; the grid and its children are
-            // disposed with the base control's child list.
+            // Only designer-owned components are disposed here; the table layout and its children
+            // are disposed with the base control's child list.
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -24,7 +24,7 @@ namespace GALNONIX.CommonControls.LabeledControls
 
         public ComboBox()
         {
-            InitializeComponent2();
+            InitializeComponent();
         }
 
 
@@ -39,7 +39,7 @@ namespace GALNONIX.CommonControls.LabeledControls
         /// Required method for designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private void InitializeComponent2()
+        private void InitializeComponent()
         {
             this.haTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.haLabel = new System.Windows.Forms.Label();

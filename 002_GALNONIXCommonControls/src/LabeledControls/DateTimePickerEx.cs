@@ -13,7 +13,7 @@ namespace GALNONIX.CommonControls.LabeledControls
     {
         public DateTimePickerEx()
         {
-            InitializeComponent2();
+            InitializeComponent();
         }
 
         [Category("_Props")]
@@ -91,7 +91,7 @@ namespace GALNONIX.CommonControls.LabeledControls
                 myTitlePad = value;
                 // Reapplies the current alignment so the new pad reaches the caption's padding at
                 // once.
-                OnTitleAlignChanged(m_TitleAlign);
+                SetTitleAlign(m_TitleAlign);
             }
         }
 
@@ -102,7 +102,7 @@ namespace GALNONIX.CommonControls.LabeledControls
             get => m_TitleAlign;
             // Stores the normalised alignment that is returned, so TopLeft reads back as
             // MiddleLeft.
-            set => m_TitleAlign = OnTitleAlignChanged(value);
+            set => m_TitleAlign = SetTitleAlign(value);
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace GALNONIX.CommonControls.LabeledControls
         /// nothing and keep the stored alignment. Example: MiddleRight with a pad of 4 gives cell
         /// (2,1) and a left padding of 4.
         /// </summary>
-        private ContentAlignment OnTitleAlignChanged(ContentAlignment value)
+        private ContentAlignment SetTitleAlign(ContentAlignment value)
         {
             switch (value)
             {
@@ -183,7 +183,7 @@ namespace GALNONIX.CommonControls.LabeledControls
         ///     デザイナーサポートに必要なメソッドです。
         ///     このメソッドの内容をコードエディタで変更しないでください。
         /// </summary>
-        private void InitializeComponent2()
+        private void InitializeComponent()
         {
             tableLayoutPanel1 = new TableLayoutPanel();
             label1 = new Label();

@@ -131,7 +131,7 @@ namespace GALNONIX.CommonControls.LabeledControls
                 myTitlePad = value;
                 // Reapplies the current alignment so the new pad reaches the caption's padding at
                 // once.
-                OnTitleAlignChanged(TitleAlign);
+                SetTitleAlign(TitleAlign);
             }
         }
 
@@ -140,7 +140,7 @@ namespace GALNONIX.CommonControls.LabeledControls
         public ContentAlignment TitleAlign
         {
             get => m_TitleAlign;
-            set => m_TitleAlign = OnTitleAlignChanged(value);
+            set => m_TitleAlign = SetTitleAlign(value);
         }
 
         [Category("_Props")]
@@ -175,7 +175,7 @@ namespace GALNONIX.CommonControls.LabeledControls
         #region Constructor
         public TextBoxEx()
         {
-            InitializeComponent2();
+            InitializeComponent();
             using (var box = new TextBox { UseSystemPasswordChar = true })
             {
                 SystemPasswordChar = box.PasswordChar;
@@ -216,7 +216,7 @@ namespace GALNONIX.CommonControls.LabeledControls
         /// Same placement rules as the date picker: the text box stays in (1,1), the caption moves
         /// to the middle cell of the chosen side, and unlisted values keep the stored alignment.
         /// </summary>
-        private ContentAlignment OnTitleAlignChanged(ContentAlignment value)
+        private ContentAlignment SetTitleAlign(ContentAlignment value)
         {
             switch (value)
             {
@@ -309,7 +309,7 @@ namespace GALNONIX.CommonControls.LabeledControls
         ///     デザイナーサポートに必要なメソッドです。
         ///     このメソッドの内容をコードエディタで変更しないでください。
         /// </summary>
-        private void InitializeComponent2()
+        private void InitializeComponent()
         {
             tableLayoutPanel1 = new TableLayoutPanel();
             textBox1 = new TextBox();

@@ -12,7 +12,7 @@ namespace GALNONIX.CommonControls.OnOffCheckBox
 	public class OnOffCheckBox : System.Windows.Forms.UserControl
 	{
 
-		#region ---- Class Varibles ---------------------------------------------------
+		#region ---- Class Variables --------------------------------------------------
 		#region ---- Private ----------------------------------------------------------
 		private bool _checked;
 

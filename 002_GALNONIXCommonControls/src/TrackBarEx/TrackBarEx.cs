@@ -13,7 +13,7 @@ namespace GALNONIX.CommonControls.TrackBarEx
         /// <summary>
         /// Значение указанного элемента управления. Используется для привязки данных свойства. Необходимо для правильной привязки данных
         /// </summary>
-        private int _valueStoreField;
+        private int _value;
 
         // ================================================
 
@@ -24,7 +24,7 @@ namespace GALNONIX.CommonControls.TrackBarEx
         {
             this.InitializeComponent();
             // The designer sets the slider before its handler is attached, so Value starts from it.
-            this._valueStoreField = this.TrackBar.Value;
+            this._value = this.TrackBar.Value;
             // Double buffering with user paint reduces flicker on repaint; ResizeRedraw repaints
             // the whole control on every resize.
             this.SetStyle(
@@ -62,13 +62,13 @@ namespace GALNONIX.CommonControls.TrackBarEx
         [Bindable(true)]
         public int Value
         {
-            get => this._valueStoreField;
+            get => this._value;
             set
             {
                 // Required to stop recursion. Setting TrackBar.Value below raises
                 // TrackBar_ValueChanged, which assigns Value again. That nested call finds the
                 // field already equal and returns here.
-                if (this._valueStoreField == value)
+                if (this._value == value)
                 {
                     return;
                 }
@@ -82,7 +82,7 @@ namespace GALNONIX.CommonControls.TrackBarEx
 
                 // The field must change before TrackBar.Value does. Otherwise the nested call
                 // would repeat the update and ValueChanged would fire twice.
-                this._valueStoreField = value;
+                this._value = value;
                 this.TrackBar.Value = value;
                 this.ValueLabel.Text = value.ToString();
 

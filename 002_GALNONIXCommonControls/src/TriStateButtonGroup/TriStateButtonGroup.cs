@@ -48,22 +48,22 @@ namespace GALNONIX.CommonControls.TriStateButtonGroup
         /// <summary>
         /// Хранение состояния кнопок
         /// </summary>
-        private CheckState _checkedStateField = CheckState.Checked;
+        private CheckState _checkState = CheckState.Checked;
 
         /// <summary>
         /// Внутренние отступы текста с левого, верхнего, правого краев кнопок
         /// </summary>
-        private Padding _buttonPaddingField = new Padding(2);
+        private Padding _buttonPadding = new Padding(2);
 
         /// <summary>
         /// Поддержка трех состояний
         /// </summary>
-        private bool _threeStateField = true;
+        private bool _threeState = true;
 
         /// <summary>
         /// Внешний цвет границ кнопки.
         /// </summary>
-        private Color _buttonBorderColorField = SystemColors.ControlDark;
+        private Color _buttonBorderColor = SystemColors.ControlDark;
 
         /// <summary>
         /// Конструктор, вызывает метод <see cref="InitializeComponent" />, а также устанавливает выбранное состояние
@@ -158,10 +158,10 @@ namespace GALNONIX.CommonControls.TriStateButtonGroup
         /// </value>
         public Color ButtonBorderColor
         {
-            get => this._buttonBorderColorField;
+            get => this._buttonBorderColor;
             // No repaint is requested, so the new colour appears on each button's next paint.
             // TitleButton has no Paint handler and therefore no border.
-            set => this._buttonBorderColorField = value;
+            set => this._buttonBorderColor = value;
         }
 
         /// <summary>
@@ -172,12 +172,12 @@ namespace GALNONIX.CommonControls.TriStateButtonGroup
         /// </value>
         public bool ThreeState
         {
-            get => this._threeStateField;
+            get => this._threeState;
             set
             {
                 // This only hides the button; CheckState still accepts Indeterminate when set from
                 // code.
-                this._threeStateField = value;
+                this._threeState = value;
                 this.IndeterminateButton.Visible = value;
             }
         }
@@ -191,10 +191,10 @@ namespace GALNONIX.CommonControls.TriStateButtonGroup
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public Padding ButtonPadding
         {
-            get => this._buttonPaddingField;
+            get => this._buttonPadding;
             set
             {
-                this._buttonPaddingField = value;
+                this._buttonPadding = value;
                 // The stored value starts at 2 on every side, matching the padding the designer
                 // gives the buttons.
                 this.SetButtonPadding(value);
@@ -210,12 +210,12 @@ namespace GALNONIX.CommonControls.TriStateButtonGroup
         [Bindable(true)]
         public CheckState CheckState
         {
-            get => this._checkedStateField;
+            get => this._checkState;
             set
             {
                 // There is no equality check. Assigning the current state again, including a click
                 // on the already selected button, still repaints and raises CheckStateChanged.
-                this._checkedStateField = value;
+                this._checkState = value;
                 this.SetCheckState(value);
                 // Raised after SetCheckState, so handlers run with the group already showing the
                 // new state.

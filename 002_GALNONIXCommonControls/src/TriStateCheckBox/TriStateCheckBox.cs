@@ -28,7 +28,7 @@ namespace GALNONIX.CommonControls.TriStateCheckBox
 
 		private CheckBox? CBCheckState;
 
-		private GALNONIX.CommonControls.LabelWithHtmlColor.LabelWithHtmlColor? HAAn;
+		private GALNONIX.CommonControls.LabelWithHtmlColor.LabelWithHtmlColor? CaptionLabel;
 
 		private string m_ForeColorHtml = ColorTranslator.ToHtml(SystemColors.ControlText);
 
@@ -46,11 +46,11 @@ namespace GALNONIX.CommonControls.TriStateCheckBox
 		{
 			get
 			{
-				return HAAn.Text;
+				return CaptionLabel.Text;
 			}
 			set
 			{
-				HAAn.Text = value;
+				CaptionLabel.Text = value;
 			}
 		}
 
@@ -160,10 +160,10 @@ namespace GALNONIX.CommonControls.TriStateCheckBox
 		/// </summary>
 		public void FlipColors()
 		{
-			Color backColor = HAAn.BackColor;
-			HAAn.BackColor = HAAn.ForeColor;
-			HAAn.ForeColor = backColor;
-			HAAn.Refresh();
+			Color backColor = CaptionLabel.BackColor;
+			CaptionLabel.BackColor = CaptionLabel.ForeColor;
+			CaptionLabel.ForeColor = backColor;
+			CaptionLabel.Refresh();
 		}
 
 		protected void OnCheckStateChanged(EventArgs e)
@@ -191,16 +191,16 @@ namespace GALNONIX.CommonControls.TriStateCheckBox
 		/// </summary>
 		private void UpdateColors()
 		{
-			HAAn.ForeColor = ColorTranslator.FromHtml(ForeColorHtml);
-			HAAn.BackColor = ColorTranslator.FromHtml(BackColorHtml);
-			HAAn.Refresh();
+			CaptionLabel.ForeColor = ColorTranslator.FromHtml(ForeColorHtml);
+			CaptionLabel.BackColor = ColorTranslator.FromHtml(BackColorHtml);
+			CaptionLabel.Refresh();
 		}
 
 		/// <summary>
 		/// Steps Unchecked, then Checked, then Indeterminate, then back to Unchecked. Each step
 		/// goes through the setter, so the inner box and the listeners follow.
 		/// </summary>
-		private void HAAn_Click(object sender, EventArgs e)
+		private void CaptionLabel_Click(object sender, EventArgs e)
 		{
 			switch (CheckState)
 			{
@@ -228,7 +228,7 @@ namespace GALNONIX.CommonControls.TriStateCheckBox
 		private void InitializeComponent()
 		{
 			TableMain = new TableLayoutPanel();
-			HAAn = new GALNONIX.CommonControls.LabelWithHtmlColor.LabelWithHtmlColor();
+			CaptionLabel = new GALNONIX.CommonControls.LabelWithHtmlColor.LabelWithHtmlColor();
 			CBCheckState = new CheckBox();
 			TableMain.SuspendLayout();
 			SuspendLayout();
@@ -237,7 +237,7 @@ namespace GALNONIX.CommonControls.TriStateCheckBox
 			TableMain.ColumnCount = 2;
 			TableMain.ColumnStyles.Add(new ColumnStyle());
 			TableMain.ColumnStyles.Add(new ColumnStyle());
-			TableMain.Controls.Add(HAAn, 1, 0);
+			TableMain.Controls.Add(CaptionLabel, 1, 0);
 			TableMain.Controls.Add(CBCheckState, 0, 0);
 			TableMain.Dock = DockStyle.Fill;
 			TableMain.Location = new Point(0, 0);
@@ -256,22 +256,22 @@ namespace GALNONIX.CommonControls.TriStateCheckBox
 			CBCheckState.ThreeState = true;
 			CBCheckState.UseVisualStyleBackColor = true;
 			CBCheckState.CheckStateChanged += new System.EventHandler(CBCheckState_CheckStateChanged);
-			HAAn.AutoSize = true;
-			HAAn.BackColor = SystemColors.Control;
-			HAAn.BackColorHtml = ColorTranslator.ToHtml(SystemColors.Control);
-			HAAn.BorderStyle = BorderStyle.FixedSingle;
-			HAAn.Dock = DockStyle.Fill;
-			HAAn.ForeColor = SystemColors.ControlText;
-			HAAn.ForeColorHtml = ColorTranslator.ToHtml(SystemColors.ControlText);
-			HAAn.Location = new Point(32, 4);
-			HAAn.Margin = new Padding(4);
-			HAAn.Name = "HAAn";
-			HAAn.Padding = new Padding(8, 4, 8, 4);
-			HAAn.Size = new Size(69, 35);
-			HAAn.TabIndex = 27;
-			HAAn.Text = "Indeterminate";
-			HAAn.TextAlign = ContentAlignment.MiddleCenter;
-			HAAn.Click += new System.EventHandler(HAAn_Click);
+			CaptionLabel.AutoSize = true;
+			CaptionLabel.BackColor = SystemColors.Control;
+			CaptionLabel.BackColorHtml = ColorTranslator.ToHtml(SystemColors.Control);
+			CaptionLabel.BorderStyle = BorderStyle.FixedSingle;
+			CaptionLabel.Dock = DockStyle.Fill;
+			CaptionLabel.ForeColor = SystemColors.ControlText;
+			CaptionLabel.ForeColorHtml = ColorTranslator.ToHtml(SystemColors.ControlText);
+			CaptionLabel.Location = new Point(32, 4);
+			CaptionLabel.Margin = new Padding(4);
+			CaptionLabel.Name = "CaptionLabel";
+			CaptionLabel.Padding = new Padding(8, 4, 8, 4);
+			CaptionLabel.Size = new Size(69, 35);
+			CaptionLabel.TabIndex = 27;
+			CaptionLabel.Text = "Indeterminate";
+			CaptionLabel.TextAlign = ContentAlignment.MiddleCenter;
+			CaptionLabel.Click += new System.EventHandler(CaptionLabel_Click);
 			AutoScaleDimensions = new SizeF(11f, 24f);
 			AutoScaleMode = AutoScaleMode.Font;
 			AutoSize = true;
