@@ -69,10 +69,10 @@ namespace GALNONIX.CommonControls.ColorSelect {
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public bool AllowFullOpen {
 			get {
-				return this.mAllowFullOption;
+				return this.mAllowFullOpen;
 			}
 			set {
-				this.mAllowFullOption = value;
+				this.mAllowFullOpen = value;
 			}
 		}
 
@@ -261,10 +261,10 @@ namespace GALNONIX.CommonControls.ColorSelect {
 		}
 
 		/// <summary>
-		/// Opens the coor dialog.
+		/// Opens the color dialog.
 		/// </summary>
 		/// <param name="color">The color.</param>
-		private Color OpenCoorDialog(Color color) {
+		private Color OpenColorDialog(Color color) {
 			// Settings are read at each click, so changes to AllowFullOpen, FullOpen, ShowHelp or
 			// CustomColors take effect on the next open.
 			using ColorDialog dialog = new ColorDialog {
@@ -291,47 +291,43 @@ namespace GALNONIX.CommonControls.ColorSelect {
 		}
 
 		/// <summary>
-		/// Handles the Click event of the Contol control.
+		/// Handles the Click event of the colorLabel and titleLabel controls.
 		/// </summary>
 		/// <param name="sender">The source of the event.</param>
 		/// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
-		private void PanelOrTextBox_Click(object sender, EventArgs e) {
+		private void ColorOrTitleLabel_Click(object sender, EventArgs e) {
 			// The swatch BackColor is used as the dialog's starting colour, and it always mirrors
 			// mCurrentColor after a ColorHtml update.
-			Color color = this.OpenCoorDialog(this.colorLabel.BackColor);
-
-			this.Color = color;
+			this.Color = this.OpenColorDialog(this.colorLabel.BackColor);
 		}
 
 		/// <summary>
-		/// Handles the MouseEnter event of the Contol control.
+		/// Handles the MouseEnter event of the colorLabel and titleLabel controls.
 		/// </summary>
 		/// <param name="sender">The source of the event.</param>
 		/// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
-		private void Contol_MouseEnter(object sender, EventArgs e) {
+		private void Control_MouseEnter(object sender, EventArgs e) {
 			this.Cursor = Cursors.Hand;
 		}
 
 		/// <summary>
-		/// Handles the MouseLeave event of the Contol control.
+		/// Handles the MouseLeave event of the colorLabel and titleLabel controls.
 		/// </summary>
 		/// <param name="sender">The source of the event.</param>
 		/// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
-		private void Contol_MouseLeave(object sender, EventArgs e) {
+		private void Control_MouseLeave(object sender, EventArgs e) {
 			this.Cursor = Cursors.Default;
 		}
 
 		/// <summary>
-		/// Handles the Resize event of the TextLabel control.
+		/// Handles the Resize event of the titleLabel control.
 		/// </summary>
 		/// <param name="sender">The source of the event.</param>
 		/// <param name="e">The <see cref="EventArgs" /> instance containing the event data.</param>
-		private void TextLabel_Resize(object sender, EventArgs e) {
+		private void TitleLabel_Resize(object sender, EventArgs e) {
 			// The swatch follows the caption height at a 2:1 width ratio, so a 25 px high caption
 			// gives a 50x25 swatch.
-			int sz = this.titleLabel.Height;
-
-			this.colorLabel.Height = sz;
+			this.colorLabel.Height = this.titleLabel.Height;
 			this.colorLabel.Width = 2 * this.colorLabel.Height;
 		}
 
@@ -366,7 +362,7 @@ namespace GALNONIX.CommonControls.ColorSelect {
 			//
 			// colorLabel
 			//
-			this.colorLabel.Anchor = ((AnchorStyles)(AnchorStyles.None));
+			this.colorLabel.Anchor = AnchorStyles.None;
 			this.colorLabel.BorderStyle = BorderStyle.FixedSingle;
 			this.colorLabel.Location = new System.Drawing.Point(0, 0);
 			this.colorLabel.Margin = new System.Windows.Forms.Padding(0);
@@ -374,9 +370,9 @@ namespace GALNONIX.CommonControls.ColorSelect {
 			this.colorLabel.Size = new System.Drawing.Size(41, 24);
 			this.colorLabel.TabIndex = 0;
 			this.colorLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-			this.colorLabel.Click += new System.EventHandler(this.PanelOrTextBox_Click);
-			this.colorLabel.MouseEnter += new System.EventHandler(this.Contol_MouseEnter);
-			this.colorLabel.MouseLeave += new System.EventHandler(this.Contol_MouseLeave);
+			this.colorLabel.Click += new System.EventHandler(this.ColorOrTitleLabel_Click);
+			this.colorLabel.MouseEnter += new System.EventHandler(this.Control_MouseEnter);
+			this.colorLabel.MouseLeave += new System.EventHandler(this.Control_MouseLeave);
 			//
 			// titleLabel
 			//
@@ -387,10 +383,10 @@ namespace GALNONIX.CommonControls.ColorSelect {
 			this.titleLabel.Size = new System.Drawing.Size(51, 25);
 			this.titleLabel.TabIndex = 1;
 			this.titleLabel.Text = " ";
-			this.titleLabel.Click += new System.EventHandler(this.PanelOrTextBox_Click);
-			this.titleLabel.MouseEnter += new System.EventHandler(this.Contol_MouseEnter);
-			this.titleLabel.MouseLeave += new System.EventHandler(this.Contol_MouseLeave);
-			this.titleLabel.Resize += new System.EventHandler(this.TextLabel_Resize);
+			this.titleLabel.Click += new System.EventHandler(this.ColorOrTitleLabel_Click);
+			this.titleLabel.MouseEnter += new System.EventHandler(this.Control_MouseEnter);
+			this.titleLabel.MouseLeave += new System.EventHandler(this.Control_MouseLeave);
+			this.titleLabel.Resize += new System.EventHandler(this.TitleLabel_Resize);
 			//
 			// tableLayoutPanel
 			//
@@ -458,7 +454,7 @@ namespace GALNONIX.CommonControls.ColorSelect {
 
 		private int[] mCustomColors;
 
-		private bool mAllowFullOption = true;
+		private bool mAllowFullOpen = true;
 
 		private bool mFullOpen = true;
 

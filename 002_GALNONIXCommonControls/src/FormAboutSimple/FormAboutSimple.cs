@@ -48,7 +48,6 @@ namespace GALNONIX.CommonControls.FormAboutSimple
                 this.helpAboutSimple1.Description = value.Description;
                 this.helpAboutSimple1.Framework = value.Framework;
                 this.helpAboutSimple1.DbVersion = value.DbVersion;
-                this.helpAboutSimple1.Description = value.Description;
             }
         }
 

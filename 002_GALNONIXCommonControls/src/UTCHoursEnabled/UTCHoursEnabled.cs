@@ -75,10 +75,9 @@ namespace GALNONIX.CommonControls.UTCHoursEnabled
 		/// </summary>
 		public void ClearAllBindings()
 		{
-			foreach (object control in TableMain.Controls)
+			foreach (Control control in TableMain.Controls)
 			{
-				Control obj = (Control)control;
-				obj.DataBindings.Clear();
+				control.DataBindings.Clear();
 			}
 		}
 
