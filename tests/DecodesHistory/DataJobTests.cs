@@ -11,8 +11,8 @@ using Xunit;
 namespace Tests.DecodesHistory
 {
     /// <summary>
-    /// Issue 7: export, ADIF import, worked-before, DXCC override, distances, test data, folders,
-    /// total reset and the settings window.
+    /// Export, ADIF import, worked-before, DXCC override, distances, test data, folders, total
+    /// reset and the settings window.
     /// </summary>
     public class DataJobTests
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.DecodesHistory
 {
     /// <summary>
-    /// Issue 5: every filter of the main window.
+    /// Every filter of the main window.
     /// </summary>
     public class FilterTests
     {

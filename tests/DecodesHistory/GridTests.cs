@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.DecodesHistory
 {
     /// <summary>
-    /// Issue 6: the grid, its columns, the display options and the colours.
+    /// The grid, its columns, the display options and the colours.
     /// </summary>
     public class GridTests
     {

@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests.DecodesHistory
 {
     /// <summary>
-    /// Issue 8: live capture, the external link and the window's messages, over loopback only.
+    /// Live capture, the external link and the window's messages, over loopback only.
     /// </summary>
     public class LinkTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace Tests.DecodesHistory
 {
     /// <summary>
-    /// Issue 4: the window starts, loads the history and keeps its size.
+    /// The window starts, loads the history and keeps its size.
     /// </summary>
     public class StartTests
     {
