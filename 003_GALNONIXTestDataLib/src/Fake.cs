@@ -242,7 +242,6 @@ namespace GALNONIX.TestDataLib
             //
             // Fake random actual alerts raised for decodes from DLL
             //
-            _alertTypeOut = 0;
             if (t.IgnoreCall) _alertTypeOut |= AlertType.AlertIgnoreCallsign;
             if (t.B4) _alertTypeOut |= AlertType.AlertWorkedB4;
             if (t.CQ) _alertTypeOut |= AlertType.AlertCQMessage;
