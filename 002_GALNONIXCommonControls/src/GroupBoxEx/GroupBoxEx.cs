@@ -43,14 +43,13 @@ namespace GALNONIX.CommonControls.GroupBoxEx
             }
             else
             {
-                Rectangle rectangle;
                 Size proposedSize = TextRenderer.MeasureText(this.Text, this.Font, Size.Empty, TextFormatFlags.NoPadding | TextFormatFlags.NoPrefix);
-                rectangle = this.ClientRectangle;
+                Rectangle rectangle = this.ClientRectangle;
                 // Moves the frame top down to the middle of the caption so the caption line
                 // crosses the border, e.g. a text height of 14 shifts it 7 pixels and shortens it
                 // by 8.
-                rectangle.Y = checked(rectangle.Y + (proposedSize.Height / 2));
-                rectangle.Height = checked(rectangle.Height - ((proposedSize.Height / 2) + 1));
+                rectangle.Y += proposedSize.Height / 2;
+                rectangle.Height -= proposedSize.Height / 2 + 1;
                 ControlPaint.DrawBorder(e.Graphics, rectangle, this.BorderColor, ButtonBorderStyle.Solid);
                 RectangleF layoutRectangle = this.ClientRectangle;
                 // The caption sits 7 pixels in from the left; the back-colour fill under it hides
@@ -58,18 +57,18 @@ namespace GALNONIX.CommonControls.GroupBoxEx
                 layoutRectangle.X += 7f;
                 layoutRectangle.Width = proposedSize.Width;
                 layoutRectangle.Height = proposedSize.Height;
-                SolidBrush brush1 = new SolidBrush(this.BackColor);
-                e.Graphics.FillRectangle(brush1, layoutRectangle);
+                SolidBrush backBrush = new SolidBrush(this.BackColor);
+                e.Graphics.FillRectangle(backBrush, layoutRectangle);
                 StringFormat format = new StringFormat(StringFormatFlags.NoClip) {
                     Alignment = StringAlignment.Center,
                     LineAlignment = StringAlignment.Near,
                     FormatFlags = StringFormatFlags.NoWrap,
                     Trimming = StringTrimming.None
                 };
-                SolidBrush brush = this.Enabled ? new SolidBrush(this.ForeColor) : new SolidBrush(SystemColors.ControlDark);
-                e.Graphics.DrawString(this.Text, this.Font, brush, layoutRectangle, format);
-                brush1.Dispose();
-                brush.Dispose();
+                SolidBrush textBrush = this.Enabled ? new SolidBrush(this.ForeColor) : new SolidBrush(SystemColors.ControlDark);
+                e.Graphics.DrawString(this.Text, this.Font, textBrush, layoutRectangle, format);
+                backBrush.Dispose();
+                textBrush.Dispose();
                 format.Dispose();
             }
         }
