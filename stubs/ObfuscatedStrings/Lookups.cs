@@ -1,6 +1,6 @@
-// Stand-in for the obfuscator's string lookups that decompilation left in the control library
-// (l.ce(int) and ma.b64i(string)). The hidden strings are not decoded: each lookup returns its id
-// or key itself as text. Compiled into 002_GALNONIXCommonControls.
+// Stand-in for the obfuscator's string lookups that the control library calls (l.ce(int) and
+// ma.b64i(string)). The hidden strings are not decoded: each lookup returns its id or key itself
+// as text. Compiled into GALNONIX.CommonControls.
 
 internal static class l
 {
