@@ -61,11 +61,12 @@ namespace Tests.DecodesHistory
                 Assert.True(app.Field<ToolStripMenuItem>("startStopCapturingToolStripMenuItem").Checked);
                 Assert.Equal("Capturing on 127.0.0.1:" + port, app.Status.Status5);
 
-                Send(port, NewLine("ZL1CAP") + "\n" + NewLine("ZL2CAP"));
+                string first = NewLine("ZL1CAP"), second = NewLine("ZL2CAP");
+                Send(port, first + "\n" + second);
                 App.WaitFor(() => app.Rows.Count(r => r.Callsign.EndsWith("CAP")) == 2, "the captured lines");
                 Assert.EndsWith(" of 34", app.Status.Status1);
                 string session = Path.Combine(Config.SessionsFolder, DateTime.UtcNow.ToString("yyyy-MM-dd") + ".csv");
-                Assert.Equal(new[] { NewLine("ZL1CAP").Substring(0, 40), NewLine("ZL2CAP").Substring(0, 40) },
+                Assert.Equal(new[] { first.Substring(0, 40), second.Substring(0, 40) },
                     File.ReadAllLines(session).Select(l => l.Substring(0, 40)));
 
                 Send(port, "\"not\",\"a decode\"");
